@@ -1,0 +1,19 @@
+using Assets.Scripts.Scenes.Levels.Models.Bosses.HoberMallow;
+using Assets.Scripts.System.Modules.Weapons;
+using UnityEngine;
+
+namespace Assets.Scripts.Scenes.Levels.Models
+{
+    public class HoberMallowOnLeftFiringExit : StateMachineBehaviour
+    {
+        public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+        {
+            // The counter drops by one each time the firing state exits, and the weapon only fires
+            // when it reaches exactly zero.
+            var triggerFiringBackIntegerValue = animator.GetInteger(HoberMallowBossData.TriggerLeftFiring) - 1;
+            animator.SetInteger(HoberMallowBossData.TriggerLeftFiring, triggerFiringBackIntegerValue);
+            if (triggerFiringBackIntegerValue == 0)
+                animator.gameObject.GetComponent<HoberMallowLeftWeaponsModuleView>().Fire();
+        }
+    }
+}

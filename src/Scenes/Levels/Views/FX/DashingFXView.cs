@@ -1,0 +1,12 @@
+using UnityEngine;
+using Assets.Scripts.IOToolkit.Views;
+
+namespace Assets.Scripts.Scenes.Levels.Views.FX
+{
+    /// <summary>
+    /// Marker view for the dashing effect, with no logic.
+    /// </summary>
+    public class DashingFxView : ViewBase
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using Assets.Scripts.IOToolkit.Views;
+
+namespace Assets.Scripts.Scenes.Levels.Views.FX
+{
+    /// <summary>
+    /// Marker view for the disable icon effect, with no logic.
+    /// </summary>
+    public class DisableIconView : ViewBase
+    {
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.System.Factories.Configurators.Model
+{
+    /// <summary>
+    /// Has no options beyond those of a projectile.
+    /// </summary>
+    public class LaserViewConfigOptions : ProjectileViewConfigOptions
+    {
+    }
+}

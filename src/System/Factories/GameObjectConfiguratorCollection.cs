@@ -1,0 +1,19 @@
+namespace Assets.Scripts.System.Factories
+{
+    /// <summary>
+    /// Filled from the params injected under InjectionName once injection has finished.
+    /// </summary>
+    public class GameObjectConfiguratorCollection : InjectionResolverCollection<IGameObjectConfigurator>
+    {
+        public const string InjectionName = "GOConfigInjection";
+
+        [Inject(InjectionName)]
+        public InjectionResolverParams Params { get; set; }
+
+        [PostConstruct]
+        public void ApplyParams()
+        {
+            FillList(Params);
+        }
+    }
+}

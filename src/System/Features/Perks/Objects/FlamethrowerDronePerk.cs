@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using Assets.Scripts.System.Features.Perks.OneTime;
+using Assets.Scripts.System.Helpers;
+using Assets.Scripts.System.Models;
+using Assets.Scripts.System.Models.Weapons;
+
+namespace Assets.Scripts.System.Features.Perks.Objects
+{
+    /// <summary>
+    /// Drone with Flamethrower
+    /// </summary>
+    public class FlamethrowerDronePerk : DronePerk
+    {
+        /// <summary>
+        /// Gives the drone a single new Flamethrower weapon, looked up by the enum's name string;
+        /// renaming the enum member changes the key used.
+        /// </summary>
+        protected override IEnumerable<Weapon> GetWeapon()
+        {
+            return new[] {
+                WeaponController.GetNewWeapon(PerkWeapons.Flamethrower.ToString())
+            };
+        }
+    }
+}

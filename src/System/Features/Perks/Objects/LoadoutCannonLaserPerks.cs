@@ -1,0 +1,59 @@
+using Assets.Scripts.System.Features.Perks.OneTime;
+using Assets.Scripts.System.Models;
+
+namespace Assets.Scripts.System.Features.Perks.Objects
+{
+    /// <summary>
+    /// Upgrades a Cannon in a loadout combo by 15% firerate and 15% damage
+    /// </summary>
+    public class LoadoutCannonComboUpFireRate15Damage15Perk : SpacecraftLoadoutComboPerk
+    {
+        /// <summary>
+        /// Level 0 cannon combo perk: +15% fire rate and +15% damage.
+        /// </summary>
+        public LoadoutCannonComboUpFireRate15Damage15Perk()
+            : base(
+                availability: new PerkAvailabilityConfiguration { Level = 0 },
+                type: WeaponType.Cannon,
+                fireRate: 0.15f, damage: 0.15f)
+        {
+            Rarity = FeatureRarity.Uncommon;
+        }
+    }
+
+    /// <summary>
+    /// Upgrades a Missile in a loadout combo by 15% firerate and 15% damage
+    /// </summary>
+    public class LoadoutMissileComboUpFireRate15Damage15Perk : SpacecraftLoadoutComboPerk
+    {
+        /// <summary>
+        /// Same values as the cannon combo perk, applied to missiles.
+        /// </summary>
+        public LoadoutMissileComboUpFireRate15Damage15Perk()
+            : base(
+                availability: new PerkAvailabilityConfiguration { Level = 0 },
+                type: WeaponType.Missile,
+                fireRate: 0.15f, damage: 0.15f)
+        {
+            Rarity = FeatureRarity.Uncommon;
+        }
+    }
+
+    /// <summary>
+    /// Upgrades a Laser in a loadout combo by 15% damage
+    /// </summary>
+    public class LoadoutLaserComboUpDamage15Perk : SpacecraftLoadoutComboPerk
+    {
+        /// <summary>
+        /// The laser combo passes a fire rate of 0 and unlocks later, at level 40.
+        /// </summary>
+        public LoadoutLaserComboUpDamage15Perk()
+            : base(
+                availability: new PerkAvailabilityConfiguration { Level = 40 },
+                type: WeaponType.Laser,
+                fireRate: 0.0f, damage: 0.15f)
+        {
+            Rarity = FeatureRarity.Rare;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Assets.Scripts.IOToolkit.Persist;
+using Assets.Scripts.IOToolkit.Views;
+using Steamworks;
+
+namespace Assets.Scripts.System.Integration.Steam
+{
+    /// <summary>
+    /// Scene component with no behaviour of its own.
+    /// </summary>
+    public class SteamStatManager : ViewBase
+    {
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using Assets.Scripts.System.Level.Factory.ObjectSpawners;
+using Assets.Scripts.System.Level.FormationFactories.Objects.L1;
+using Assets.Scripts.System.Level.FormationFactories.Objects.L5_Debris;
+using Assets.Scripts.System.Level.FormationsSpawner;
+using Assets.Scripts.System.Level.Model;
+using Assets.Scripts.System.Models;
+using Assets.Scripts.System.Modules.Weapons;
+
+namespace Assets.Scripts.System.Level.FormationFactories.Objects.L6_Debris
+{
+    /// <summary>
+    /// Mirror of the left version, with the debris swarm coming from the right.
+    /// </summary>
+    public class DebrisAndMinionSwarmHorizontalFromRightFormation : FormationFactoryBase<FormationConfiguration>
+    {
+        public DebrisAndMinionSwarmHorizontalFromRightFormation() : base(2)
+        {
+            Configuration = new FormationConfiguration();
+            Configuration.EnemyFiringConfiguration = FormationConfiguration.LevelTwoFiringConfig;
+        }
+
+        [Inject]
+        public HorizontalMinionSwarmFormationLight HorizontalMinionSwarmFormation { get; set; }
+
+        /// <summary>
+        /// This property holds a debris swarm from the right, even though its name does not say so.
+        /// </summary>
+        [Inject]
+        public HorizontalDebrisSwarmFromRightFormation VerticalMinionSwarmFormation { get; set; }
+
+        public override IFormationSpawner CreateFormation(LevelGenerationOptions options,
+            FormationAutoConfigOptions config)
+        {
+            var spawners = new List<IFormationSpawner>
+            {
+                HorizontalMinionSwarmFormation.CreateFormation(options, config),
+                VerticalMinionSwarmFormation.CreateFormation(options, config),
+            };
+
+            return new FormationSpawnComposite(0f, spawners);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using Assets.Scripts.System.Level.FormationFactories.Aggregators;
+using Assets.Scripts.System.Level.FormationFactories.Objects.L2;
+using Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L1;
+using Assets.Scripts.System.Level.FormationsSpawner;
+using Assets.Scripts.System.Models.Spacecraft;
+using Assets.Scripts.System.Pathing;
+
+namespace Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L8
+{
+    /// <summary>
+    /// Tier 8 layout that pairs the easy ramp swarm with a light debris column from the bottom.
+    /// </summary>
+    public class DebrisBottomAndUnlockSwarmRightFormationHard : FormationFactoryBase
+    <Assets.Scripts.System.Level.Model.FormationConfiguration>, IUnlockSpacecraftFormationFactory
+    {
+
+        [Inject]
+        public HorizontalRampMinionSwarmFormationEasy HorizontalRampMinionSwarmFormationEasy { get; set; }
+
+        [Inject]
+        public VerticalDebrisBottomSwarmFormationLongLight VerticalDebrisSwarmFormation { get; set; }
+
+        public DebrisBottomAndUnlockSwarmRightFormationHard()
+            : base(8)
+        {
+            // A fresh configuration is created per instance, so setting level two firing here
+            // leaves other layouts untouched.
+            Configuration = new Model.FormationConfiguration();
+            Configuration.EnemyFiringConfiguration = Model.
+                FormationConfiguration.LevelTwoFiringConfig;
+        }
+
+        public override IFormationSpawner CreateFormation(LevelGenerationOptions options, FormationAutoConfigOptions config)
+        {
+            var formationsToSpawn = new List<IFormationSpawner>();
+            
+            // Both children share the same options and config. The swarm is added before the
+            // debris.
+            formationsToSpawn.Add(HorizontalRampMinionSwarmFormationEasy.CreateFormation(options, config));
+            formationsToSpawn.Add(VerticalDebrisSwarmFormation.CreateFormation(options, config));
+
+            // The composite gets 0f, as in the tier 6 version of this layout.
+            return new FormationSpawnComposite(0f, formationsToSpawn);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Assets.Scripts.Scenes.Components.Ui.Resources;
+using Assets.Scripts.Scenes.Model.Ship;
+using Assets.Scripts.System.Slam.Milestones;
+namespace Assets.Scripts.System.Slam.Milestones.Missions.Silver
+{
+    /// <summary>
+    /// Silver mission: have three drones at once.
+    /// </summary>
+    public class HaveThreeDronesMission : DroneCountMissionBase
+    {
+        public HaveThreeDronesMission() : base(3, MissionType.Silver)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.System.Slam.Model
+{
+    /// <summary>
+    /// Holds no data yet; still created and saved with the database.
+    /// </summary>
+    public class WeaponMetrics
+    {
+    }
+}
