@@ -5,7 +5,6 @@ using Assets.Scripts.System.Analytics;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.System.Services;
-using Assets.Scripts.Unity.Controllers;
 using Assets.Scripts.Unity.Services;
 using strange.extensions.context.api;
 using strange.extensions.injector.api;

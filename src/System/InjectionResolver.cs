@@ -1,4 +1,3 @@
-using Assets.Scripts.System.Modules.Main;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.IOToolkit.Extensions;
 using Assets.Scripts.IOToolkit.Resources.Data;
 using Assets.Scripts.IOToolkit.Resources.Loader;
 

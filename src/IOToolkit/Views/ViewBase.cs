@@ -40,7 +40,7 @@ namespace Assets.Scripts.IOToolkit.Views
 			UpdateLanguageSpecificComponents();
 		}
 
-		private void OnLanguageChanged(object sender, System.EventArgs e)
+		private void OnLanguageChanged(object sender, global::System.EventArgs e)
 		{
 			// A view that clears the flag after Awake drops its subscription on the next language
 			// change.

@@ -1,8 +1,6 @@
-using Assets.Scripts.IOToolkit.Exceptions;
 using Assets.Scripts.IOToolkit.Resources;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.System;
-using Assets.Scripts.System.Services.SceneNavigation;
 
 namespace Assets.Scripts.Scenes.Options
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.IOToolkit.Framework.Scenes;
 
 namespace Assets.Scripts.Scenes.StellarNet
 {

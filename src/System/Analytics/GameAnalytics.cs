@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.IOToolkit.Analytics.GameAnalytics;
-using Assets.Scripts.System.Analytics.Predefined;
 using Assets.Scripts.System.Behaviours;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Models.Levels;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.IOToolkit.Analytics.GameAnalytics;
-using Assets.Scripts.System.Analytics.Predefined;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Models.Spacecraft;

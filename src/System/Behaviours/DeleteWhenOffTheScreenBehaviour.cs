@@ -1,5 +1,4 @@
 using Assets.Scripts.IOToolkit.Analytics.GameAnalytics;
-using Assets.Scripts.System.Modules.Fleets;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;
 

@@ -29,7 +29,7 @@ namespace Assets.Scripts.System.Behaviours
 
         private static string FetchVersion()
         {
-            return Resources.Load<TextAsset>("version").text;
+            return UnityEngine.Resources.Load<TextAsset>("version").text;
         }
 
         public static bool Closing { get; private set; }

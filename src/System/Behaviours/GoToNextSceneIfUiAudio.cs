@@ -1,4 +1,3 @@
-using Assets.Scripts.Unity.Behaviours;
 using Assets.Scripts.Unity.Services;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Unity.Behaviours.CharacterCollision;
 using JetBrains.Annotations;
 using strange.extensions.injector.api;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Unity.Behaviours.CharacterCollision;
-using MoonSharp.Interpreter;
 using strange.extensions.command.impl;
 using strange.extensions.mediation.api;
 using strange.extensions.mediation.impl;

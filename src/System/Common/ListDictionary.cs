@@ -43,7 +43,7 @@ namespace Assets.Scripts.System.Common
         /// </summary>
         public TValue GetRandom(TKey key)
         {
-            return this[key].Shuffle().First();
+            return CollectionHelpers.Shuffle(this[key]).First();
         }
 
         public bool HasValue(TKey key)

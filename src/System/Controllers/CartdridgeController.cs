@@ -128,14 +128,13 @@ namespace Assets.Scripts.System.Controllers
             var queryRarity = (FeatureRarity)rarity;
             // Union removes duplicates, so each consumable appears once. Throws if no feature of
             // the requested rarity exists.
-            var query = PerkController.Perks.Cast<IFeature>()
+            var query = CollectionHelpers.Shuffle(PerkController.Perks.Cast<IFeature>()
                        .Union(ConsumableController.Consumables.Cast<IFeature>())
                        .Union(ConsumableController.Consumables.Cast<IFeature>())
                        .Union(ConsumableController.Consumables.Cast<IFeature>())
                        .Union(ConsumableController.Consumables.Cast<IFeature>())
                        .Union(ConsumableController.Consumables.Cast<IFeature>())
-                       .Union(ConsumableController.Consumables.Cast<IFeature>())
-                       .Shuffle()
+                       .Union(ConsumableController.Consumables.Cast<IFeature>()))
                        .Where(f => f.Rarity == queryRarity)
                        .First();
                       

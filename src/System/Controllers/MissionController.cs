@@ -145,7 +145,7 @@ namespace Assets.Scripts.System.Controllers
                     return rewardProbabilty.Rarity;
             }
             // no mission was found, for unforseen problems return a random one
-            return rewardProbabilities.Shuffle().First().Rarity;
+            return CollectionHelpers.Shuffle(rewardProbabilities).First().Rarity;
         }
 
         private void ActivateMissions(IEnumerable<IMission> missions)
@@ -190,7 +190,7 @@ namespace Assets.Scripts.System.Controllers
 
         private IMission GetAMissionOfType(MissionType type)
         {
-            return MissionCollection.Where(m => m.MissionType == type).Shuffle().First();
+            return CollectionHelpers.Shuffle(MissionCollection.Where(m => m.MissionType == type)).First();
         }
 
         private void CleanUpMissions(IEnumerable<IMission> missions)

@@ -141,7 +141,7 @@ namespace Assets.Scripts.System.Controllers
 
         public IEnumerable<IPerk> GetRandomPerks(int count)
         {
-            return Perks.Shuffle().Take(count);
+            return CollectionHelpers.Shuffle(Perks).Take(count);
         }
 
         public IEnumerable<IPerk> GetLevelPerks(int level, int count)

@@ -4,7 +4,6 @@ using System.Linq;
 using Assets.Scripts.IOToolkit.ComponentModel;
 using Assets.Scripts.IOToolkit.Storage;
 using Assets.Scripts.System.Models;
-using Assets.Scripts.System.Models.Marketplace;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.Unity.Helpers;
@@ -175,10 +174,10 @@ namespace Assets.Scripts.System.Controllers
             // shuffle makes the pick random.
             if (spacecraftWeaponweapon.SubType == WeaponSubType.None)
             {
-                return availableWeapons.Where(w => w.Type == spacecraftWeaponweapon.Type && w.Ram <= currentRam && !w.Unique).Shuffle().FirstOrDefault();
+                return CollectionHelpers.Shuffle(availableWeapons.Where(w => w.Type == spacecraftWeaponweapon.Type && w.Ram <= currentRam && !w.Unique)).FirstOrDefault();
             }
 
-            return availableWeapons.Where(w => w.Type == spacecraftWeaponweapon.Type && w.SubType == spacecraftWeaponweapon.SubType && w.Ram <= currentRam && !w.Unique).Shuffle().FirstOrDefault();
+            return CollectionHelpers.Shuffle(availableWeapons.Where(w => w.Type == spacecraftWeaponweapon.Type && w.SubType == spacecraftWeaponweapon.SubType && w.Ram <= currentRam && !w.Unique)).FirstOrDefault();
         }
 
         public Weapon GetWorstWeapon(WeaponType weaponType, int ram, WeaponSubType? subType = null, bool hasToBePlayable = false)

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.IOToolkit.ComponentModel;
-using Assets.Scripts.IOToolkit.ComponentModel.Observable;
 using Assets.Scripts.IOToolkit.Helpers;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Helpers;
-using Assets.Scripts.System.InstanceFinders;
 
 namespace Assets.Scripts.System.Features
 {

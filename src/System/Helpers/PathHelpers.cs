@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.System.Pathing;
 using Assets.Scripts.Unity.Helpers;
-using Assets.Scripts.Unity.Tools;
 using Assets.Scripts.System;
 using System.Linq;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Scenes;
 using Assets.Scripts.Scenes.Levels.Views;
-using Assets.Scripts.System.Modules.Modules;
 using Assets.Scripts.System.Models.Spacecraft;
 using System.Linq;
 

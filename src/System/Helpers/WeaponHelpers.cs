@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Scenes;
-using Assets.Scripts.Scenes.Levels.Views.ViewControllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using System.Linq;
-using Assets.Scripts.System.Models.Core;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Helpers

@@ -1,4 +1,3 @@
-using Assets.Scripts.Scenes.Levels.Enemies.Spacecraft.ModuleViews.Components.FiringComponents;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Modules.Weapons;
 using Assets.Scripts.System.Models.Spacecraft;

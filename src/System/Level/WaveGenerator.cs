@@ -148,7 +148,7 @@ namespace Assets.Scripts.System.Level
         {
           if (RandomHelpers.GetRandomBool(wildCardFormation.Probability))
           {
-            var wave = waveSpawner.Shuffle().First();
+            var wave = CollectionHelpers.Shuffle(waveSpawner).First();
             waveSpawner.Remove(wave);
             waveSpawner.Add(new FormationSpawnComposite(wildCardFormation.SpawnDelay, new[] { wave, wildCardFormation.Create(genOptions) }));
           }

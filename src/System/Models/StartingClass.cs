@@ -4,7 +4,6 @@ using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using JetBrains.Annotations;
 using Newtonsoft.Json;
-using Zenject;
 
 namespace Assets.Scripts.System.Models
 {

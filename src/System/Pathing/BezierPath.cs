@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;
-using Logics.Utils;
 using Assets.Scripts.System.Pathing.Bezier;
 
 namespace Assets.Scripts.System.Pathing

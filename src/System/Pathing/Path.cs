@@ -1,7 +1,4 @@
-using Assets.Scripts.System.Elements.Generic;
-using Assets.Scripts.System.Ioc;
 using Assets.Scripts.System.Pathing.Builder;
-using Assets.Scripts.System.Units;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Pathing

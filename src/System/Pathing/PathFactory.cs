@@ -26,7 +26,7 @@ namespace Assets.Scripts.System.Pathing
         {
             // Shuffles the candidates and takes the first; with one entry this always builds a
             // BezierPath.
-            return _pathDifficulties.Shuffle().First().Invoke(area);
+            return CollectionHelpers.Shuffle(_pathDifficulties).First().Invoke(area);
         }
 
         public Path GetPath(PathType path, SpawningAreas spawningArea)

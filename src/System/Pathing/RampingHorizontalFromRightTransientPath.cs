@@ -3,7 +3,6 @@ using Assets.Scripts.System.Helpers;
 namespace Assets.Scripts.System.Pathing
 {
     using UnityEngine;
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// One-way path that holds its spawn height, ramps vertically toward the opposite half, then

@@ -4,7 +4,6 @@ using UnityEngine;
 
 namespace Assets.Scripts.System.Pathing
 {
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// One-way path that moves in stairs: a horizontal step, then a vertical step, flipping the

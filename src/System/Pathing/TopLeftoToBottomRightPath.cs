@@ -1,7 +1,6 @@
 namespace Assets.Scripts.System.Pathing
 {
     using UnityEngine;
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// Edge path whose waypoints come from the EdgeWaypointsPath corner helpers.

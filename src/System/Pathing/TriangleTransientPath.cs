@@ -1,7 +1,6 @@
 namespace Assets.Scripts.System.Pathing
 {
     using UnityEngine;
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// One-way path built through the fluent builder: mirrored by side, then moving to the centre

@@ -3,7 +3,6 @@ using UnityEngine;
 
 namespace Assets.Scripts.System.Pathing
 {
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// L-shaped one-way path: a vertical move from the spawn, then a horizontal exit beyond the

@@ -1,10 +1,8 @@
 using Assets.Scripts.System.Helpers;
-using Assets.Scripts.System.Units;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Pathing
 {
-    using Waypoints = System.Pathing.Waypoints;
     /// <summary>
     /// Path backed by a waypoint list, with distance-based arrival and a starting point chosen on
     /// construction.

@@ -1,7 +1,6 @@
 using UnityEngine;
 namespace Assets.Scripts.System.Pathing
 {
-    using Waypoints = System.Pathing.Waypoints;
 
     /// <summary>
     /// Four-corner edge path, visited in Z order: top left, top right, bottom left, bottom right.

@@ -40,7 +40,7 @@ namespace Assets.Scripts.System.Resources
 			return SafeGetString(string.Format(FeatureDescFormat, milestone.Id));
         }
 		
-        public static string GetDescription(string id)
+        public static string GetDescription(this string id)
         {
             return SafeGetString(string.Format(FeatureDescFormat, id));
         }
@@ -50,12 +50,12 @@ namespace Assets.Scripts.System.Resources
             return SafeGetString(string.Format(FeatureNameFormat, milestone.Id));
         }
 
-        public static string GetName(CartridgeRarity rarity)
+        public static string GetName(this CartridgeRarity rarity)
         {
             return SafeGetString(string.Format(RarityFormat, rarity.ToString()));
         }
 		
-        public static string GetName(string milestoneId)
+        public static string GetName(this string milestoneId)
         {
             return SafeGetString(string.Format(FeatureNameFormat, milestoneId));
         }

@@ -192,8 +192,8 @@ namespace Assets.Scripts.System.Services
             //Limiter needed to not get to long lines
             var mlArc = UnityEngine.Random.Range(100, UnityEngine.Random.Range(100, minArc));
             var maxDistanceBetweenPoints = 160 + 160 / nrOfBosses;
-            direction = Enum.GetValues(typeof(GraphGenerationDirection))
-                         .Cast<GraphGenerationDirection>().Shuffle().First();
+            direction = CollectionHelpers.Shuffle(Enum.GetValues(typeof(GraphGenerationDirection))
+                         .Cast<GraphGenerationDirection>()).First();
 
             mlGraph.Generate(_startPoint, 30f,
                 new GraphParameters

@@ -5,7 +5,6 @@ using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.Options.ViewModels;
 using Assets.Scripts.System.Common;
 using Assets.Scripts.System.Components;
-using Assets.Scripts.System.Components.Resources;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Services;
@@ -257,8 +256,8 @@ namespace Assets.Scripts.System.ViewModels
                 sceneryNames = _sceneryNames.Values.Where(v => v.Count != 0).SelectMany(v => v).ToList();
             }
 
-            var sceneryPart = sceneryNames.Shuffle().FirstOrDefault();
-            var levelNamePart = _names.Shuffle().First();
+            var sceneryPart = CollectionHelpers.Shuffle(sceneryNames).FirstOrDefault();
+            var levelNamePart = CollectionHelpers.Shuffle(_names).First();
 
             item.Name =
                 string.Format(

@@ -48,8 +48,8 @@ namespace Assets.Scripts.System.ViewModels
 
            // Offers at most two distinct consumables that are not yet unlocked, each given a count
            // of one; fewer remain when fewer are left to offer.
-           this.AvailableConsumables = ConsumableController.Consumables.Except(
-                ConsumableController.UnlockedConsumables).Shuffle().Distinct().Take(2).Cast<IFeature>().Select(
+           this.AvailableConsumables = CollectionHelpers.Shuffle(ConsumableController.Consumables.Except(
+                ConsumableController.UnlockedConsumables)).Distinct().Take(2).Cast<IFeature>().Select(
                     f =>
                     {
                         f = FeatureHelpers.AsDummy(f);

@@ -1,7 +1,6 @@
 using Assets.Scripts.IOToolkit.ComponentModel;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Features.Perks;
-using Assets.Scripts.System.Features.Ships;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Services;
 using Assets.Scripts.Unity.Services;

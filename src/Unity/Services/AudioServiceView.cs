@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Actors.Player;
-using Assets.Scripts.Events;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;

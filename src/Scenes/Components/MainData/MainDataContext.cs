@@ -1,6 +1,5 @@
 using Assets.Scripts.IOToolkit.Contexts;
 using Assets.Scripts.IOToolkit.Storage;
-using Assets.Scripts.IOToolkit.Storage.DataObjects;
 using Assets.Scripts.Scenes.Components.MainData.Commands;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.Scenes.Levels.Models;

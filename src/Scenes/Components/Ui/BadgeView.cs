@@ -4,7 +4,6 @@ using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.ViewModels;
 using Assets.Scripts.Unity.Helpers;
-using Assets.Scripts.Unity.Resources;
 using UnityEngine;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;

@@ -1,9 +1,7 @@
 using System.Linq;
-using Assets.Scripts.IOToolkit.Services;
 using Assets.Scripts.IOToolkit.Views;
 using Assets.Scripts.Scenes.Components.Ui.Model.Graphs;
 using Assets.Scripts.Unity.Helpers;
-using Assets.Scripts.Unity.IO;
 using UnityEngine;
 using UnityEngine.UI;
 

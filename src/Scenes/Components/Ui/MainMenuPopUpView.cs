@@ -1,4 +1,3 @@
-using Assets.Scripts.Scenes.SelectionMenu.Components;
 using UnityEngine;
 using UnityEngine.UI;
 

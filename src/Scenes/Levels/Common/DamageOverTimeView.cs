@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Assets.Scripts.IOToolkit.Views;
 using Assets.Scripts.Scenes.Components.Fx;
-using Assets.Scripts.Scenes.Levels.Models.Collision;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.Levels.Views.FX;

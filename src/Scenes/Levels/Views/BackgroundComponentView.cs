@@ -1,4 +1,3 @@
-using Assets.Scripts.Unity.Extensions;
 using UnityEngine;
 
 namespace Assets.Scripts.Scenes.Levels.Views

@@ -12,7 +12,6 @@ using Assets.Scripts.Scenes.Options.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Services;
-using Assets.Scripts.System.Services.SceneNavigation;
 using UnityEngine;
 using UnityEngine.UI;
 

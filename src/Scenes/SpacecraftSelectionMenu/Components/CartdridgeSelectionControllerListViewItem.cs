@@ -9,7 +9,6 @@ using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Resources;
 using Assets.Scripts.System.Services;
 using Assets.Scripts.System.Slam.Model;
-using Assets.Scripts.System.Unity.Model.Weapons;
 
 namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
 {
@@ -132,7 +131,7 @@ namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
             Description.Text = f.RewardType.GetDescription();
             Name.Text = f.RewardType.GetName();
             Rarity.Text = f.Rarity.GetName();
-            Type.Text = f.Type != CartdridgeType.Perk ? MenuStringResources.Consumable : 
+            Type.Text = f.Type != CartridgeType.Perk ? MenuStringResources.Consumable : 
                 MenuStringResources.Perk;
         } 
         

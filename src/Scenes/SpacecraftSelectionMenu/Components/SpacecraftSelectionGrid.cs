@@ -8,7 +8,6 @@ using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Model;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Views;
 using Assets.Scripts.System.Controllers;
-using Assets.Scripts.System.Infrastructure;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
@@ -607,7 +606,7 @@ namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
             // Only the colour channels come from the weight palette, and the prefab's alpha is
             // kept.
             var alpha = image.color.a;
-            image.color = GetComponent<Views.WeightPaletteView>().GetColor(Item.Weight);
+            image.color = GetComponent<WeightPaletteView>().GetColor(Item.Weight);
             image.color = new Color(image.color.r, image.color.g, image.color.b, alpha);
         }
         

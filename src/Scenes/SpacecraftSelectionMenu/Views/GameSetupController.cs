@@ -1,10 +1,7 @@
 using System.Linq;
-using Assets.Scripts.IOToolkit.Interface;
 using Assets.Scripts.IOToolkit.Views;
 using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components;
-using Assets.Scripts.System.Models.Gameplay;
-using Assets.Scripts.System.ApplicationData.Resources.Ui;
 using Assets.Scripts.System.Services;
 using Assets.Scripts.System.ViewModels;
 using UnityEngine;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.IOToolkit.Interface;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components;
 using Assets.Scripts.System.Controllers;
-using Assets.Scripts.System.Models.Gameplay;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Resources;
 using Assets.Scripts.System.Services;

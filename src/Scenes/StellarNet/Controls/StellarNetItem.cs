@@ -2,7 +2,6 @@ using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components;
 using Assets.Scripts.Scenes.StellarNet.ViewModels;
 using Assets.Scripts.System.Controllers;
-using Assets.Scripts.System.Models.Persistence.Achievements;
 using Assets.Scripts.System.Services;
 
 namespace Assets.Scripts.Scenes.StellarNet.Controls

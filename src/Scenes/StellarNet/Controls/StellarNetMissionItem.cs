@@ -1,4 +1,3 @@
-using Assets.Scripts.IOToolkit.Framework.Scenes;
 using Assets.Scripts.IOToolkit.Resources;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.Scenes.StellarNet.Models;

@@ -6,7 +6,6 @@ using Assets.Scripts.IOToolkit.ComponentModel;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Slam.Model;
-using UignU;
 using UnityEngine;
 
 namespace Assets.Scripts.Scenes.StellarNet.ViewModels

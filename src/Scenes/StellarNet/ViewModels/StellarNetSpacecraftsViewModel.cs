@@ -4,7 +4,6 @@ using Assets.Scripts.Scenes.StellarNet.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Slam.Model;
-using UignU;
 
 namespace Assets.Scripts.Scenes.StellarNet.ViewModels
 {

@@ -1,13 +1,10 @@
 using System;
-using Assets.Scripts.Scenes.Components.Serialization;
 using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.StellarNet.Models;
 using Assets.Scripts.Scenes.StellarNet.ViewModels;
 using Assets.Scripts.Scenes.StellarNet.Controls;
 using Assets.Scripts.System.Services;
-using Device;
 using Newtonsoft.Json;
-using UignU;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -4,7 +4,6 @@ using Assets.Scripts.Scenes.StellarNet.Controls;
 using Assets.Scripts.Scenes.StellarNet.Models;
 using Assets.Scripts.Scenes.StellarNet.ViewModels;
 using Assets.Scripts.System.Services;
-using UignU;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
-using Assets.Scripts.Scenes.Components.Serialization;
 using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.Scenes.StellarNet.Controls;
 using Assets.Scripts.Scenes.StellarNet.Models;
 using Assets.Scripts.Scenes.StellarNet.ViewModels;
 using Assets.Scripts.System.Services;
 using Newtonsoft.Json;
-using UignU;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;

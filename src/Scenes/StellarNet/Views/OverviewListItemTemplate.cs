@@ -1,9 +1,6 @@
-using Assets.Scripts.Scenes.Components.Serialization;
 using Assets.Scripts.Scenes.StellarNet.Controls;
 using Assets.Scripts.Scenes.StellarNet.Models;
 using Assets.Scripts.Scenes.StellarNet.ViewModels;
-using Device;
-using UignU;
 
 namespace Assets.Scripts.Scenes.StellarNet.Views
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Scenes.Levels.Models.Weapons;
 using Assets.Scripts.Scenes.Levels.Views.Weapons;
 using Assets.Scripts.System.Factories.Configurators.Model;
 using UnityEngine;

@@ -20,7 +20,7 @@ namespace Assets.Scripts.System.Factories.Creators
             var position = param.Position;
 
             _resource = 
-                Resources.Load(
+                UnityEngine.Resources.Load(
                     Paths.PrefabResources.GetFolderForSpacecrafts(spacecraft.Type) +
                       (string.IsNullOrEmpty(spacecraft.PrefabName) ?
                         spacecraft.Name : spacecraft.PrefabName));

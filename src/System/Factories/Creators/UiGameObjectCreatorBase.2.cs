@@ -30,7 +30,7 @@ namespace Assets.Scripts.System.Factories.Creators
         /// </summary>
         protected GameObject Create(string name, GameObjectCreatorParams param)
         {
-            var resource = Resources.Load(name);
+            var resource = UnityEngine.Resources.Load(name);
 
             var obj = UnityEngine.Object.Instantiate(resource, param.Position, param.Rotation) as GameObject;
 

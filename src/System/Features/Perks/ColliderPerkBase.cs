@@ -1,6 +1,5 @@
 using Assets.Scripts.System.Collisions;
 using Assets.Scripts.System.Features.Configs;
-using Assets.Scripts.System.PerkConditions;
 
 namespace Assets.Scripts.System.Features.Perks
 {

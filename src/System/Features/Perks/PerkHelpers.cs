@@ -5,7 +5,6 @@ using System.Collections;
 
 using Assets.Scripts.Scenes.Components.Fx;
 using Assets.Scripts.Scenes.Levels.Models;
-using Assets.Scripts.Scenes.Levels.Models.Rewards;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.Levels.Views.FX;
@@ -287,7 +286,7 @@ namespace Assets.Scripts.System.Features.Perks
             }
         }
 
-        public static void DecreaseFirerate(this Spacecraft ship, float percentage, int multiplier)
+        public static void DecreaseFirerate(this Spacecraft ship, float percentage, int multiplier = 1)
         {
             ship.IncreaseFirerate(percentage, -multiplier);
         }
@@ -324,7 +323,7 @@ namespace Assets.Scripts.System.Features.Perks
             }
         }
 
-        public static void IncreaseSpacecraftScale(this Spacecraft spacecraft, float percentage, int multiplier)
+        public static void IncreaseSpacecraftScale(this Spacecraft spacecraft, float percentage, int multiplier = 1)
         {
             spacecraft.Scale = Mathf.Clamp(spacecraft.Scale + percentage * multiplier, PerkConstants.SpacecraftScaleLimits.Start, PerkConstants.SpacecraftScaleLimits.End);
         }

@@ -1,4 +1,3 @@
-using Assets.Scripts.IOToolkit.Persist;
 using Assets.Scripts.IOToolkit.Views;
 using Steamworks;
 

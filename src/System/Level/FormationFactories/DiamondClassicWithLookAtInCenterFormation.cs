@@ -10,7 +10,7 @@ namespace Assets.Scripts.System.Level.FormationFactories
 	{
 		public DiamondClassicWithLookAtInCenterFormation()
 			: base(-1, new SpacecraftOnCenterVFormationConfiguration {NumberOfShips = 5,
-                            EnemyFiringConfiguration = FormationConfiguration.LevelTwoFiringConfig,
+                            EnemyFiringConfiguration = Model.FormationConfiguration.LevelTwoFiringConfig,
                             EnemyModel = EnemyModel.Simple,
                             EnemySubModel = EnemySubModel.Classic,
                             Speed = 3})

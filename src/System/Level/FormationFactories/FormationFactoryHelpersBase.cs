@@ -12,8 +12,6 @@ using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Modules.Weapons;
 using Assets.Scripts.System.Pathing;
 using Assets.Scripts.Unity.Helpers;
-using Assets.Scripts.Unity.Modules;
-using Assets.Scripts.Unity.Modules.Path;
 using Newtonsoft.Json;
 using UnityEngine;
 using Random = UnityEngine.Random;
@@ -207,8 +205,7 @@ namespace Assets.Scripts.System.Level.FormationFactories
 		/// </summary>
 		protected Spacecraft GetSpacecraftDifferentOf(Spacecraft formationSpacecraft, LevelGenerationOptions options, EnemyModel model)
 		{
-			var spacecraft = SpacecraftController.GetEnemies(model)
-				.Shuffle()
+			var spacecraft = CollectionHelpers.Shuffle(SpacecraftController.GetEnemies(model))
                 .FirstOrDefault(s => s.Name != formationSpacecraft.Name);
 
 			// No other spacecraft was found, use another of the same type

@@ -1,7 +1,6 @@
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Pathing;
-using Assets.Scripts.Unity.Modules.Path;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System.Linq;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Models;
-using Assets.Scripts.System.Models.EnemyPathConfigModels;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Pathing;
 using Assets.Scripts.Unity.Helpers;

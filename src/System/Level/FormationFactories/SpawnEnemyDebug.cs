@@ -3,12 +3,9 @@ using System.Linq;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Level.Model;
 using Assets.Scripts.System.Models;
-using Assets.Scripts.System.Models.EnemyPathConfigModels;
-using Assets.Scripts.System.Models.FiringSystem;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Pathing;
-using Assets.Scripts.System.States;
 using Weapon = Assets.Scripts.System.Models.Weapons.Weapon;
 
 namespace Assets.Scripts.System.Level.FormationFactories

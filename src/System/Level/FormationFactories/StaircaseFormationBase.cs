@@ -54,7 +54,7 @@ namespace Assets.Scripts.System.Level.FormationFactories
             // Non-inverted runs start right of the spawn point. With 5 ships, integer 5/2 = 2
             // gives 2 * Xoffset * 1.05 + p.x, and p is added again below. Inverted runs start at
             // offset 0.
-            float xInstancia = (_directionFactor != -1) ? 0f : (enemyRed.Count / 2 * this.Xoffset * ProximityOffset) + p.x;
+            float xInstancia = (_directionFactor != -1) ? 0f : (enemyRed.Count / 2 * Xoffset * ProximityOffset) + p.x;
 
             // j runs from -Count/2 upward. With 5 ships the y offsets are -2, -1, 0, 1, 2, one
             // unit apart.

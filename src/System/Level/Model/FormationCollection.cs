@@ -1,4 +1,3 @@
-using Assets.Scripts.System.FormationFactories;
 
 namespace Assets.Scripts.System.Level.Model
 {

@@ -1,6 +1,5 @@
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Pathing;
-using Assets.Scripts.Unity.UI.Scripts.System.Ships.Level.Model;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Level.Model

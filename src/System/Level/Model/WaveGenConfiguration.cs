@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.System.Models;
-using Assets.Scripts.Application.Services;
 
 namespace Assets.Scripts.System.Level.Model
 {

@@ -9,7 +9,7 @@ namespace Assets.Scripts.System.Models.Audio
     public void AddAll(string key, string path)
     {
       // Loads every AudioClip under the Resources path into the list for this key.
-      Add(key, Resources.LoadAll<AudioClip>(path).ToList());
+      Add(key, UnityEngine.Resources.LoadAll<AudioClip>(path).ToList());
     }
 
     public AudioClip GetWithNameIfExists(string key, string name)

@@ -1,5 +1,4 @@
 using Assets.Scripts.System.Common;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.System.Models.Bosses
 {

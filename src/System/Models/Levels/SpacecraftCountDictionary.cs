@@ -185,7 +185,7 @@ namespace Assets.Scripts.System.Models.Levels
         private Spacecraft.Spacecraft GetNewShip()
         {
             var ret =
-                this.Shuffle()
+                CollectionHelpers.Shuffle(this)
                     .Except(this._choosenShips)
                     .FirstOrDefault();
 
@@ -211,7 +211,7 @@ namespace Assets.Scripts.System.Models.Levels
         {
             return this._choosenShips.Count == 0
                     ? this.GetNewShip()
-                    : this._choosenShips.Shuffle().First();
+                    : CollectionHelpers.Shuffle(this._choosenShips).First();
         }
     }
 }

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.System.Modules.Levels;
-using Assets.Scripts.System.Modules.Levels.WaveGeneration;
-using Assets.Scripts.System.Modules.Levels.WaveGeneration.Entities.Waves;
 using Assets.Scripts.Unity.Helpers;
 using JetBrains.Annotations;
 using UnityEngine;
-using Zenject;
 
 namespace Assets.Scripts.System.Models.Levels
 {

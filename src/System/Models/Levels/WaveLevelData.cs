@@ -1,4 +1,3 @@
-using Assets.Scripts.System.Modules.Levels;
 using Assets.Scripts.System.Models.Waves;
 using Assets.Scripts.System.Models.Weapons;
 

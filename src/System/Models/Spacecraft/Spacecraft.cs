@@ -6,11 +6,9 @@ using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Model;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Modules.Weapons;
-using Assets.Scripts.TemporaryScripts.Attachments;
 using JetBrains.Annotations;
 using Newtonsoft.Json;
 using UnityEngine;
-using Zenject;
 
 namespace Assets.Scripts.System.Models.Spacecraft
 {

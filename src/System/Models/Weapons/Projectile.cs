@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.System.Modules.Loot;
 using Newtonsoft.Json;
 
 namespace Assets.Scripts.System.Models.Weapons

@@ -1,6 +1,5 @@
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Models.Spacecraft;
-using Assets.Scripts.TemporaryScripts.Attachments;
 using JetBrains.Annotations;
 
 namespace Assets.Scripts.System.Models.Weapons

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Modules.Weapons;
-using Assets.Scripts.System.Modules.Weapons.Views;
 using JetBrains.Annotations;
 
 namespace Assets.Scripts.System.Models.Weapons

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
 using Assets.Scripts.IOToolkit.Views;
-using Assets.Scripts.Scenes.Levels.Context;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Helpers;
-using Assets.Scripts.System.Logics.Unity.Visibility;
+using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.Unity.Helpers;

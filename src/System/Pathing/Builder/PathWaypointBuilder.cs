@@ -1,7 +1,6 @@
 using System;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.Unity.Helpers;
-using Logics.Utils;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Pathing.Builder

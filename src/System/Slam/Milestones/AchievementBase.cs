@@ -1,5 +1,3 @@
-using Assets.Scripts.Old.DataStore;
-using Assets.Scripts.Old.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Slam.Model;

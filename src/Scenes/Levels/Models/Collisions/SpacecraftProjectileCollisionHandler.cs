@@ -1,6 +1,5 @@
 using System;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
-using Assets.Scripts.Scenes.Levels.Systems.Helpers;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.Levels.Views.Weapons;
 using Assets.Scripts.System.Collisions;

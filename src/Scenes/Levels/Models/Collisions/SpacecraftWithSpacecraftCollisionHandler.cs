@@ -7,7 +7,6 @@ using Assets.Scripts.System.Collisions;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
-using Assets.Scripts.System.Models.Weapons.Projectiles;
 using UnityEngine;
 
 namespace Assets.Scripts.Scenes.Levels.Models.Collisions

@@ -1,7 +1,5 @@
-using Assets.Scripts.System.Behaviours.HudBehaviours.Pause;
 using Assets.Scripts.System.Common;
 using Assets.Scripts.System.Controllers;
-using Assets.Scripts.System.Data;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Services;
 using Assets.Scripts.Unity.Services;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.System.Behaviours;
-using Assets.Scripts.System.Descriptors;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Modules.Navigation;

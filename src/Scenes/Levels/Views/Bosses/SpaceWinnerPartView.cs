@@ -7,7 +7,6 @@ using Assets.Scripts.System.Modules.Navigation;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Services;
 using UnityEngine;
-using UnityEngine.Serialization;
 using Random = UnityEngine.Random;
 
 namespace Assets.Scripts.Scenes.Levels.Views.Bosses

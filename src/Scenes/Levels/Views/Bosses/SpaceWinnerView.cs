@@ -7,7 +7,6 @@ using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Modules.Navigation;
-using ModestTree;
 using UnityEngine;
 
 namespace Assets.Scripts.Scenes.Levels.Views.Bosses

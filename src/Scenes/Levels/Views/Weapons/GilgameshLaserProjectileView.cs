@@ -1,5 +1,6 @@
 using Assets.Scripts.System.Services;
 using Assets.Scripts.Unity.Services;
+using UnityEngine;
 
 namespace Assets.Scripts.Scenes.Levels.Views.Weapons
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Scenes.Levels.Views;
-using Assets.Scripts.System.Models.Layers;
+using static Assets.Scripts.System.Models.Layers;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;

@@ -2,7 +2,6 @@ using Assets.Scripts.Scenes.Components.Ui.Primitives;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Resources;
 using UnityEngine;
-using UnityEngine.Experimental.PlayerLoop;
 using UnityEngine.UI;
 
 namespace Assets.Scripts.Scenes.PauseMenu.Views.Controls

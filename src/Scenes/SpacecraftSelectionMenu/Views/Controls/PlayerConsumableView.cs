@@ -4,7 +4,7 @@ using Assets.Scripts.System.Features.Consumables;
 using Assets.Scripts.System.Resources;
 using UnityEngine.UI;
 
-namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Views.Controls
+namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
 {
     public class PlayerConsumableView : ViewBase
     {

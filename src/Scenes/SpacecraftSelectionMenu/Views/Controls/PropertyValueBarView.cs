@@ -4,7 +4,7 @@ using Assets.Scripts.Scenes.Components.Ui;
 using System.Linq;
 using Assets.Scripts.System.Controllers;
 
-namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Views.Controls
+namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
 {
     using global::System;
     using UnityEngine;

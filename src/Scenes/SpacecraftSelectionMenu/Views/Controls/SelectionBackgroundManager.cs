@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine.UI;
 
-namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Views.Controls
+namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
 {
     using global::System;
     using global::System.Collections;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.IOToolkit.Views;
 
-namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Views.Controls
+namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
 {
     using global::System;
     using global::System.Collections;

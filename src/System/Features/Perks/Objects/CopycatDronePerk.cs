@@ -13,6 +13,11 @@ namespace Assets.Scripts.System.Features.Perks.Objects
     /// </summary>
     public class CopycatDronePerk : DronePerk
     {
+        public CopycatDronePerk()
+            : base(new PerkAvailabilityConfiguration { Level = 30 }, DroneTemplates.Get(Models.SpacecraftType.CopycatDrone), Models.WeaponType.Cannon)
+        {
+        }
+
         /// <summary>
         /// Filled by injection; Activate and GetWeapon both read PlayerController.Spacecraft, so it
         /// must be set before either runs.

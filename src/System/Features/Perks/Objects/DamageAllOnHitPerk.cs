@@ -9,7 +9,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public DamageAllOnHitPerk() : base(
             new PerkAvailabilityConfiguration { Level = 20 },
-            doChancePerHit: 0.1f, damagePerHit: 0.1f)
+            baseProbability: 0.1f, damagePercentage: 0.1f)
         {
             Rarity = FeatureRarity.Rare;
         }

@@ -9,7 +9,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public DeactivateEnemiesNavigationOnHitPerk() : base(
             new PerkAvailabilityConfiguration { Level = 20 },
-            doChancePerHit: 0.1f, stunDuration: 3.0f)
+            baseProbability: 0.1f, freezeTime: 3.0f)
         {
             Rarity = FeatureRarity.Uncommon;
         }

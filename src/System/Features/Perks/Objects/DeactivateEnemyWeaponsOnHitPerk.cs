@@ -9,7 +9,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public DeactivateEnemyWeaponsOnHitPerk() : base(
             new PerkAvailabilityConfiguration { Level = 20 },
-            doChancePerHit: 0.1f, stunDuration: 3f)
+            baseProbability: 0.1f, time: 3f)
         {
             Rarity = FeatureRarity.Uncommon;
         }

@@ -28,7 +28,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            fireRate: 0.2f)
+            fireRatePercentage: 0.2f)
         {
             Rarity = FeatureRarity.Uncommon;
             // MaxActiveCount 1 caps this perk at one pick, so the "stacks additive" wording in the
@@ -67,7 +67,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            projectileDamage: 0.075f, fireRate: 0.075f)
+            damagePercentage: 0.075f, fireRatePercentage: 0.075f)
         {
             Rarity = FeatureRarity.Uncommon;
             // Limited to one pick, so the most this perk adds is 7.5% damage and 7.5% fire rate.
@@ -109,7 +109,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            projectileDamage: 0.15f, fireRate: 0.15f)
+            damagePercentage: 0.15f, fireRatePercentage: 0.15f)
         {
             // No MaxActiveCount is set here, so the stacking limit comes from the base class.
             Rarity = FeatureRarity.Epic;

@@ -11,6 +11,11 @@ namespace Assets.Scripts.System.Features.Perks.Objects
     /// </summary>
     public class FlamethrowerDronePerk : DronePerk
     {
+        public FlamethrowerDronePerk()
+            : base(new PerkAvailabilityConfiguration { Level = 20 }, DroneTemplates.Get(SpacecraftType.FlamethrowerDrone), WeaponType.Cannon)
+        {
+        }
+
         /// <summary>
         /// Gives the drone a single new Flamethrower weapon, looked up by the enum's name string;
         /// renaming the enum member changes the key used.

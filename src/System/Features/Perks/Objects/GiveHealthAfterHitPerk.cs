@@ -9,7 +9,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// read as a fraction of health.
         /// </summary>
         public GiveHealthAfterHitPerk() : base(
-           new PerkAvailabilityConfiguration { Level = 40 }, doChancePerHit: 0.08f, relativeHealthPerHit: 0.1f)
+           new PerkAvailabilityConfiguration { Level = 40 }, baseProbability: 0.08f, healthPercentage: 0.1f)
         {
             Rarity = FeatureRarity.Rare;
         }

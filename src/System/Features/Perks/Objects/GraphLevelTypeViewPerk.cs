@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.System.Features.Configs;
-using Assets.Scripts.System.Features.PerkConditions.Implementations;
-using Assets.Scripts.System.PerkConditions;
 
 namespace Assets.Scripts.System.Features.Perks.Objects
 {

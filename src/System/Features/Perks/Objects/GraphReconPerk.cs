@@ -1,4 +1,3 @@
-using Assets.Scripts.System.Commands;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Models.Spacecraft;

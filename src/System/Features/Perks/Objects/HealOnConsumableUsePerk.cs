@@ -4,7 +4,6 @@ using Assets.Scripts.System.Factories;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Features.Consumables;
 using Assets.Scripts.System.Factories.Configurators.Model;
-using Assets.Scripts.System.Factories.Configurators.Model.Implementations;
 using Assets.Scripts.System.Models.Spacecraft;
 using UnityEngine;
 

@@ -11,7 +11,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// <summary>
         /// No dependencies and no MaxActiveCount set here.
         /// </summary>
-        public LaserUpDamage075Perk() : base(new PerkAvailabilityConfiguration { Level = 20 }, damage: 0.075f)
+        public LaserUpDamage075Perk() : base(new PerkAvailabilityConfiguration { Level = 20 }, damagePercentage: 0.075f)
         {
             Rarity = FeatureRarity.Uncommon;
         }
@@ -39,7 +39,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                 },
                 ProbabilityMultiplier = 1
             }
-        }, damage: 0.15f)
+        }, damagePercentage: 0.15f)
         {
             Rarity = FeatureRarity.Epic;
             // One pick only, despite the "every time" wording in the summary.

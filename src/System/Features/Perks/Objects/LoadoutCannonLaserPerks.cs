@@ -13,9 +13,9 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public LoadoutCannonComboUpFireRate15Damage15Perk()
             : base(
-                availability: new PerkAvailabilityConfiguration { Level = 0 },
-                type: WeaponType.Cannon,
-                fireRate: 0.15f, damage: 0.15f)
+                perkAvailabilityConfiguration: new PerkAvailabilityConfiguration { Level = 0 },
+                typeCombo: WeaponType.Cannon,
+                fireRatePercentage: 0.15f, damagePercentage: 0.15f)
         {
             Rarity = FeatureRarity.Uncommon;
         }
@@ -31,9 +31,9 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public LoadoutMissileComboUpFireRate15Damage15Perk()
             : base(
-                availability: new PerkAvailabilityConfiguration { Level = 0 },
-                type: WeaponType.Missile,
-                fireRate: 0.15f, damage: 0.15f)
+                perkAvailabilityConfiguration: new PerkAvailabilityConfiguration { Level = 0 },
+                typeCombo: WeaponType.Missile,
+                fireRatePercentage: 0.15f, damagePercentage: 0.15f)
         {
             Rarity = FeatureRarity.Uncommon;
         }
@@ -49,9 +49,9 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// </summary>
         public LoadoutLaserComboUpDamage15Perk()
             : base(
-                availability: new PerkAvailabilityConfiguration { Level = 40 },
-                type: WeaponType.Laser,
-                fireRate: 0.0f, damage: 0.15f)
+                perkAvailabilityConfiguration: new PerkAvailabilityConfiguration { Level = 40 },
+                typeCombo: WeaponType.Laser,
+                fireRatePercentage: 0.0f, damagePercentage: 0.15f)
         {
             Rarity = FeatureRarity.Rare;
         }

@@ -13,7 +13,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 20
             },
-            doChancePerHit: 0.10f, burstCount: 20, burstInterval: 3f)
+            baseProbability: 0.10f, numberOfMissilesPerSalvo: 20, damage: 3f)
         {
             Rarity = FeatureRarity.Rare;
         }

@@ -13,11 +13,11 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// MissileUpDamage10FireRate10Perk. One pick only.
         /// </summary>
         public MissileUpFireRate10Perk() : base(
-            availability: new PerkAvailabilityConfiguration
+            perkAvailabilityConfiguration: new PerkAvailabilityConfiguration
             {
                 Level = 0
             },
-            fireRate: 0.1f, damage: 0)
+            fireRatePercentage: 0.1f, damagePercentage: 0)
         {
             Rarity = FeatureRarity.Common;
             MaxActiveCount = 1;
@@ -33,7 +33,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// Requires MissileUpFireRate10Perk at level 20; one pick only.
         /// </summary>
         public MissileUpFireRate20Perk() : base(
-            availability: new PerkAvailabilityConfiguration
+            perkAvailabilityConfiguration: new PerkAvailabilityConfiguration
             {
                 Level = 20,
                 BlockingDependencies = new MultiplePerkDependencyConfiguration
@@ -47,7 +47,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     },
                     ProbabilityMultiplier = 1
                 }
-            }, fireRate: 0.2f, damage: 0)
+            }, fireRatePercentage: 0.2f, damagePercentage: 0)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -64,7 +64,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// (Or mode); one pick only, giving 10% fire rate and 10% damage.
         /// </summary>
         public MissileUpDamage10FireRate10Perk() : base(
-            availability: new PerkAvailabilityConfiguration
+            perkAvailabilityConfiguration: new PerkAvailabilityConfiguration
             {
                 Level = 15, BlockingDependencies = new MultiplePerkDependencyConfiguration
                 {
@@ -83,7 +83,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            fireRate: 0.1f, damage: 0.1f)
+            fireRatePercentage: 0.1f, damagePercentage: 0.1f)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -100,7 +100,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
         /// MissileUpFireRate20Perk or MissileUpDamage20Perk.
         /// </summary>
         public MissileUpDamage20FireRate20Perk() : base(
-            availability: new PerkAvailabilityConfiguration
+            perkAvailabilityConfiguration: new PerkAvailabilityConfiguration
             {
                 Level = 40,
                 BlockingDependencies = new MultiplePerkDependencyConfiguration
@@ -123,7 +123,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     Mode = MultiplePerkDependencyConfiguration.LogicMode.Or,
                     ProbabilityMultiplier = 1
                 }
-            }, fireRate: 0.2f, damage: 0.2f)
+            }, fireRatePercentage: 0.2f, damagePercentage: 0.2f)
         {
             // No MaxActiveCount is set here, so unlike the lower missile tiers the cap comes from
             // the base class.

@@ -17,7 +17,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 0
             },
-            fireRate: 0, damage: 0.1f)
+            fireRatePercentage: 0, damagePercentage: 0.1f)
         {
             Rarity = FeatureRarity.Common;
             MaxActiveCount = 1;
@@ -47,7 +47,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     },
                     ProbabilityMultiplier = 1
                 }
-            }, fireRate: 0, damage: 0.2f)
+            }, fireRatePercentage: 0, damagePercentage: 0.2f)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;

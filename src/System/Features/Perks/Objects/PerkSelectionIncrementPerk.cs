@@ -1,5 +1,4 @@
 using Assets.Scripts.System.Features.Configs;
-using Assets.Scripts.System.PerkConditions;
 
 namespace Assets.Scripts.System.Features.Perks.Objects
 {

@@ -17,7 +17,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                   {
                       Level = 40
                   },
-                  doChancePerHit: 0.075f,
+                  baseProbability: 0.075f,
                   weaponType: WeaponType.Grenade)
         {
             Rarity = FeatureRarity.Common;

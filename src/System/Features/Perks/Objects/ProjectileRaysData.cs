@@ -13,7 +13,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 15
             },
-            numProjectiles: 2)
+            nrOfProjectiles: 2)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -51,7 +51,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            numProjectiles: 3)
+            nrOfProjectiles: 3)
         {
             Rarity = FeatureRarity.Rare;
             MaxActiveCount = 1;
@@ -83,7 +83,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 2
                 }
             },
-            numProjectiles: 4)
+            nrOfProjectiles: 4)
         {
             Rarity = FeatureRarity.Epic;
             MaxActiveCount = 1;
@@ -115,7 +115,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 2
                 }
             },
-            numProjectiles: 5)
+            nrOfProjectiles: 5)
         {
             Rarity = FeatureRarity.Legendary;
             MaxActiveCount = 1;
@@ -137,7 +137,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 15
             },
-            numProjectiles: 2)
+            nrOfProjectiles: 2)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -172,7 +172,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 1
                 }
             },
-            numProjectiles: 3)
+            nrOfProjectiles: 3)
         {
             Rarity = FeatureRarity.Rare;
             MaxActiveCount = 1;
@@ -204,7 +204,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 2
                 }
             },
-            numProjectiles: 4)
+            nrOfProjectiles: 4)
         {
             Rarity = FeatureRarity.Epic;
             MaxActiveCount = 1;
@@ -236,7 +236,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 2
                 }
             },
-            numProjectiles: 5)
+            nrOfProjectiles: 5)
         {
             Rarity = FeatureRarity.Legendary;
             MaxActiveCount = 1;

@@ -3,7 +3,6 @@ using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Factories;
 using Assets.Scripts.System.Factories.Configurators.Model;
-using Assets.Scripts.System.Factories.Configurators.Model.Implementations;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Models.Spacecraft;
 using UnityEngine;

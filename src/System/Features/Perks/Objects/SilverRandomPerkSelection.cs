@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Features.Perks.OneTime;
-using Assets.Scripts.System.Features.PerkConditions.Implementations;
-using Assets.Scripts.System.PerkConditions;
 
 namespace Assets.Scripts.System.Features.Perks.Objects
 {

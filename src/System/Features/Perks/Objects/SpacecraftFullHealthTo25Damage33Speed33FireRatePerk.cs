@@ -1,10 +1,8 @@
-using Assets.Scripts.System.Features.PerkConditions.Implementations;
 
 namespace Assets.Scripts.System.Features.Perks.Objects
 {
-    using System.Collections.Generic;
+    using global::System.Collections.Generic;
     using Assets.Scripts.System.Features.Perks.Observable;
-    using Assets.Scripts.System.PerkConditions;
 
     public class SpacecraftFullHealthTo25Damage33Speed33FireRatePerk : SpacecraftDamageSpeedFireRateWhenFullHealthPerkBase
     {

@@ -19,8 +19,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 0
             },
-            multiplier: 0.2f,
-            threshold: 0.3f)
+            speedPercentage: 0.2f,
+            healthPercentage: 0.3f)
         {
             Rarity = FeatureRarity.Common;
             MaxActiveCount = 1;
@@ -34,8 +34,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 0
             },
-            firerateMultiplier: 0.2f,
-            threshold: 0.3f)
+            fireRatePercentage: 0.2f,
+            healthPercentage: 0.3f)
         {
             Rarity = FeatureRarity.Common;
             MaxActiveCount = 1;
@@ -49,8 +49,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             {
                 Level = 0
             },
-            damageMultiplier: 0.2f,
-            threshold: 0.3f)
+            damagePercentage: 0.2f,
+            healthPercentage: 0.3f)
         {
             Rarity = FeatureRarity.Common;
             MaxActiveCount = 1;
@@ -92,8 +92,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 3
                 }
             },
-            multiplier: 0.35f,
-            threshold: 0.15f)
+            speedPercentage: 0.35f,
+            healthPercentage: 0.15f)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -131,8 +131,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 3
                 }
             },
-            firerateMultiplier: 0.35f,
-            threshold: 0.15f)
+            fireRatePercentage: 0.35f,
+            healthPercentage: 0.15f)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -170,8 +170,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 3
                 }
             },
-            damageMultiplier: 0.35f,
-            threshold: 0.15f)
+            damagePercentage: 0.35f,
+            healthPercentage: 0.15f)
         {
             Rarity = FeatureRarity.Uncommon;
             MaxActiveCount = 1;
@@ -210,8 +210,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 3
                 }
             },
-            firerateMultiplier: 0.35f,
-            threshold: 0.3f)
+            fireRatePercentage: 0.35f,
+            healthPercentage: 0.3f)
         {
             // With no MaxActiveCount set here, the base class decides how many times this perk can
             // stack.
@@ -250,8 +250,8 @@ namespace Assets.Scripts.System.Features.Perks.Objects
                     ProbabilityMultiplier = 3
                 }
             },
-            damageMultiplier: 0.35f,
-            threshold: 0.3f)
+            damagePercentage: 0.35f,
+            healthPercentage: 0.3f)
         {
             Rarity = FeatureRarity.Rare;
         }

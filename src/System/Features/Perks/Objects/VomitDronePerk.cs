@@ -7,6 +7,11 @@ namespace Assets.Scripts.System.Features.Perks.Objects
 {
     public class VomitDronePerk : DronePerk
     {
+        public VomitDronePerk()
+            : base(new PerkAvailabilityConfiguration { Level = 20 }, DroneTemplates.Get(SpacecraftType.VomitDrone), WeaponType.Cannon)
+        {
+        }
+
         protected override IEnumerable<Weapon> GetWeapon()
         {
             return new[] {WeaponController.GetNewWeapon(PerkWeapons.Vomit.ToString())};

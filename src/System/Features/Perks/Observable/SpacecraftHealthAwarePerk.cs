@@ -15,7 +15,7 @@ namespace Assets.Scripts.System.Features.Perks.Observable
             HealthPercentage = healthPercentage;
         }
 
-        public override System.Type ConfigType => typeof(TargetType);
+        public override global::System.Type ConfigType => typeof(TargetType);
 
         /// <summary>
         /// When CheckCondition is true the effect is removed, or kept off. Otherwise it is applied

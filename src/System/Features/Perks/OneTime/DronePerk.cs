@@ -65,7 +65,7 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
         {
             return new List<Weapon>
             {
-                WeaponController.GetReadyToFireWeapon(_weaponType.Value, Config.Spacecraft.Ram, isPermanent: true),
+                WeaponController.GetReadyToFireWeapon(_weaponType.Value, Config.Spacecraft.Ram),
             };
         }
     }

@@ -1,4 +1,3 @@
-using Assets.Scripts.Scenes.Gameplay;
 using Assets.Scripts.System.Common;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Features.Configs;

@@ -1,6 +1,5 @@
 using Assets.Scripts.Scenes.Components.Fx;
 using Assets.Scripts.Scenes.Levels.Views.FX;
-using Assets.Scripts.System.Common.Cloning;
 using Assets.Scripts.System.Features.Configs;
 using Assets.Scripts.System.Factories.Configurators.Model;
 

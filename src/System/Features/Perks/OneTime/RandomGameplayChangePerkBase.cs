@@ -44,7 +44,7 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
             // loop never ends.
             while (true)
             {
-                var type = _perks.Shuffle().First();
+                var type = CollectionHelpers.Shuffle(_perks).First();
                 var perk = PerkController.GetPerk(type);
                 _selectedPerk = perk;
                 if (perk.ActiveCount != perk.MaxActiveCount)

@@ -85,7 +85,7 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
             var retry = 3;
             do
             {
-                var perkType = selectablePerks.Shuffle().First();
+                var perkType = CollectionHelpers.Shuffle(selectablePerks).First();
                 var perk = PerkController.GetPerk(perkType);
                 // A MaxActiveCount of zero means no cap. Otherwise the perk is drawn only while it
                 // has not reached its cap.

@@ -1,4 +1,3 @@
-using Assets.Scripts.System.Level.FormationFactories.Base;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L3;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Aggregators

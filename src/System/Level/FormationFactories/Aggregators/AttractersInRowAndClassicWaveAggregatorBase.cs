@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.System.Level;
 using Assets.Scripts.System.Level.FormationFactories;
-using Assets.Scripts.System.Level.FormationFactories.Base;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L3;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Level.Model;

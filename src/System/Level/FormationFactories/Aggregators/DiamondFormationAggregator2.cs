@@ -1,4 +1,3 @@
-using Assets.Scripts.System.Level.FormationFactories.Classics;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Modules.Weapons;
 using Assets.Scripts.System.Pathing;

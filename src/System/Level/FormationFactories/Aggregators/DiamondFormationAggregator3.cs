@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.System.Level.FormationFactories.Classics;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Modules.Weapons;
 using Assets.Scripts.System.Pathing;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.System.Level.FormationFactories.Objects.HorizontalLaser3Elements;
 using Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L1;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Level.Model;

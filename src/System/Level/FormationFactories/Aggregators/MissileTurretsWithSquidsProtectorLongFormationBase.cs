@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.System.Level.FormationsSpawner;
-using UnityEngine.Assertions;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Aggregators
 {

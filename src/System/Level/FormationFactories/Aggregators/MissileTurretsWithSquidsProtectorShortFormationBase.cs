@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.System.Level.FactoryMethods;
-using Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L2;
 using strange.extensions.injector.api;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Aggregators

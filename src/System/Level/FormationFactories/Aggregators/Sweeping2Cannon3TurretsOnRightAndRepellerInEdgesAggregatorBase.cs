@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.System.Factories.Spacecraft;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L3;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;

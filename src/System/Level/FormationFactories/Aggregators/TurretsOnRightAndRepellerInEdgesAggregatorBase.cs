@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.System.Level.FactoryMethods;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L2;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using strange.extensions.injector.api;

@@ -1,7 +1,6 @@
 using Assets.Scripts.System.Level.Model;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Modules.Weapons;
-using Assets.Scripts.System.Utils;
 using Assets.Scripts.Unity.Helpers;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Aggregators

@@ -36,7 +36,7 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
             // No damage record for this level adds nothing, and completion is left unchanged.
             if (laserKills == null) { return Progress; }
 
-            var kills = laserKills.Kills;
+            IEnumerable<DamageInfo> kills = laserKills.Kills;
 
             if (_contactKill)
             {

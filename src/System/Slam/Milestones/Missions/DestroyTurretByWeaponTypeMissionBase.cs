@@ -12,7 +12,7 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
         /// <summary>
         /// Always filters to turrets; a null weaponType accepts any turret weapon.
         /// </summary>
-        public DestroyTurretByWeaponTypeMissionBase(MilestoneType type, MissionType missionType, float destroyGoal, WeaponType? weaponType) : base(type, missionType, destroyGoal, EnemyModel.Turret, EnemySubModel.None)
+        public DestroyTurretByWeaponTypeMissionBase(MilestoneType type, MissionType missionType, float destroyGoal, WeaponType? weaponType = null) : base(type, missionType, destroyGoal, EnemyModel.Turret, EnemySubModel.None)
         {
             _weaponType = weaponType;
         }

@@ -4,7 +4,6 @@ using System.Linq;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Slam.Model;
-using IoC;
 
 namespace Assets.Scripts.System.Slam.Milestones.Missions
 {

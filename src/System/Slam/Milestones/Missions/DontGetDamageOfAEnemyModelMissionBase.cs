@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Slam.Model;
-using IoC;
 
 namespace Assets.Scripts.System.Slam.Milestones.Missions
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Features.Perks.OneTime;
 using Assets.Scripts.System.Slam.Model;
-using IoC;
 
 namespace Assets.Scripts.System.Slam.Milestones.Missions
 {

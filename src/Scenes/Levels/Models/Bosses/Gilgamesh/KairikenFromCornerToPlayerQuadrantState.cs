@@ -1,5 +1,3 @@
-using Assets.Scripts.Scenes.Common.Models.Weapons;
-using Assets.Scripts.Scenes.Common.Views.Bosses.Weapons;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.Unity.Helpers;

@@ -5,7 +5,6 @@ using Assets.Scripts.System.Models.Weapons;
 using Assets.Scripts.System.Pathing;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace Assets.Scripts.Scenes.Levels.Models.Bosses.HoberMallow
 {

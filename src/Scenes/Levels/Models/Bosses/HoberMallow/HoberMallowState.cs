@@ -195,7 +195,7 @@ namespace Assets.Scripts.Scenes.Levels.Models.Bosses.HoberMallow
         {
             // Shuffling first makes the chosen pattern random. For example, FireSpawners = 1 picks
             // horizontal or radial with equal chance, and 0 configures nothing.
-            foreach (var action in ConfigureSpawnerList.Shuffle().Take(BossData.FireSpawners))
+            foreach (var action in CollectionHelpers.Shuffle(ConfigureSpawnerList).Take(BossData.FireSpawners))
             {
                 action(mainView);
             }

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using Assets.Scripts.Scenes.Levels.Models.Bosses.Gilgamesh;
 using Assets.Scripts.System.Behaviours;
-using Assets.Scripts.System.Configuration;
 using Assets.Scripts.System.Helpers;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Pathing;
-using Assets.Scripts.System.Weapons;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;
 

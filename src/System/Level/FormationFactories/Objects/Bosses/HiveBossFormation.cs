@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.IOToolkit.ComponentModel.Binding;
 using Assets.Scripts.System.Behaviours;
-using Assets.Scripts.System.Configuration;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Level.FormationFactories.Aggregators.Hive;
 using Assets.Scripts.System.Level.FormationsSpawner;
@@ -10,7 +9,6 @@ using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.Unity.Helpers;
 using UnityEngine;
-using Weknow.EventGeneric;
 using Assets.Scripts.Scenes.Levels.Models.Bosses.TurretBoss;
 using Assets.Scripts.Scenes.Levels.Views;
 

@@ -5,7 +5,6 @@ using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Models.Weapons;
-using global::Zenject;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.Bosses
 {

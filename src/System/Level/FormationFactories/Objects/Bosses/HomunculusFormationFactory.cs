@@ -8,7 +8,6 @@ using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Modules.Weapons;
-using global::Zenject;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.Bosses

@@ -15,7 +15,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.L4
         /// Two lasers on top; the bomber fires single shots with a fire period of 1.
         /// </summary>
         public LasersOnTopWhileLightningBallBomberMedium()
-            : base(Constants.LevelFourIndex, numberOfLasers: 2, bomberFiringConfiguration: new EnemyFiringConfiguration
+            : base(Constants.LevelFourIndex, nrOfBombers: 2, bomberFireConfig: new EnemyFiringConfiguration
             {
                 FirePeriod = 1,
                 FireSingle = true

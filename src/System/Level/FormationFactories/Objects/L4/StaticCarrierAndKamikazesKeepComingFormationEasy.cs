@@ -53,7 +53,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.L4
             spacecraft.EnemyConfiguration.Carrier.SpawningInterval = 4;
 
             // The carrier uses level-three firing settings even though it is on level four.
-            spacecraft.EnemyFiringConfiguration = FormationConfiguration.LevelThreeFiringConfig;
+            spacecraft.EnemyFiringConfiguration = Model.FormationConfiguration.LevelThreeFiringConfig;
 
             // Mothers are spawned together with delay 1 by the all-at-once spawner.
             Mothers = new List<IFormationSpawner>

@@ -35,7 +35,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.L5
         /// The base class calls this hook to get the turret wave; new spawners are created from the
         /// same options and config on each call.
         /// </summary>
-        protected override Level.FormationsSpawner.IFormationSpawner GetTurretFormation(
+        protected override IFormationSpawner GetTurretFormation(
             LevelGenerationOptions options, FormationAutoConfigOptions config)
         {
             return AimingLaser2TurretOnCenterRight.CreateFormation(options, config);

@@ -10,7 +10,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.L5
         : AttractersOnBottomAndClassicWaveAggregatorBase
     {
         public AttractersOnBottomAndClassicWaveMedium() :
-            base(Constants.LevelFiveIndex, bomberSpawnDelay: 1, firingConfiguration: FormationConfiguration.LevelTwoFiringConfig)
+            base(Constants.LevelFiveIndex, numberOfAttracterCompanionPairs: 1, firingConfiguration: FormationConfiguration.LevelTwoFiringConfig)
         { }
     }
 }

@@ -11,7 +11,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.L5
         : AttractersOnCenterAndClassicWaveAggregatorBase
     {
         public AttractersOnCenterAndClassicWaveMedium() :
-            base(Constants.LevelFiveIndex, bomberSpawnDelay: 1, firingConfiguration: FormationConfiguration.LevelTwoFiringConfig)
+            base(Constants.LevelFiveIndex, numberOfAttracterCompanionPairs: 1, firingConfiguration: FormationConfiguration.LevelTwoFiringConfig)
         { }
     }
 }

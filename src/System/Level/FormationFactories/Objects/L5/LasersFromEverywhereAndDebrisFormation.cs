@@ -1,5 +1,4 @@
 using Assets.Scripts.System.Level.FormationFactories.Aggregators;
-using Assets.Scripts.System.Level.Factory.ObjectSpawners;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L3;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L4;
 using Assets.Scripts.System.Level.FormationsSpawner;

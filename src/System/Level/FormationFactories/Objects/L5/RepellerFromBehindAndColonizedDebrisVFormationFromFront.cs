@@ -1,6 +1,5 @@
 using Assets.Scripts.System.Level.FormationFactories.Aggregators;
 using Assets.Scripts.System.Level.Model;
-using Assets.Scripts.System.Modules.Weapons.Spacecrafts;
 using Assets.Scripts.System.Pathing;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.L5

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.System.Level.Factory.ObjectSpawners;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L3;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Level.Model;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Modules.Weapons;
-using Assets.Scripts.System.Modules.Weapons.Spacecrafts;
 using Assets.Scripts.System.Pathing;
 using UnityEngine;
 using Spacecraft = Assets.Scripts.System.Models.Spacecraft.Spacecraft;

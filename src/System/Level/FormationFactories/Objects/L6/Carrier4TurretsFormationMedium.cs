@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L2;
 using Assets.Scripts.System.Level.Model;
 using Assets.Scripts.System.Models;
-using Assets.Scripts.System.Modules.TurretGeneration.Model;
 using UnityEngine;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.L6

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.System.Level.Factory.ObjectSpawners;
 using Assets.Scripts.System.Level.FormationFactories.Objects.L5_Debris;
 using Assets.Scripts.System.Level.FormationsSpawner;
 using Assets.Scripts.System.Level.Model;

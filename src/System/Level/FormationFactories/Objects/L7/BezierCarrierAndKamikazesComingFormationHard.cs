@@ -6,7 +6,6 @@ using Assets.Scripts.System.Level.Model;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Pathing;
-using Assets.Scripts.Utils;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.L7
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.System.Level.FormationFactories.Aggregators.Turrets;
 using Assets.Scripts.System.Models;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using Assets.Scripts.IOToolkit.ComponentModel;
 using Assets.Scripts.Scenes.Components.Ui.Model.Graphs;
-using Assets.Scripts.Scenes.Levels.Presenters.Interfaces;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Model;
 using Assets.Scripts.System.Controllers;

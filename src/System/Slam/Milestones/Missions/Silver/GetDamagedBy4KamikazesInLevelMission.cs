@@ -1,5 +1,4 @@
 using Assets.Scripts.IOToolkit.Helpers;
-using Assets.Scripts.Scenes.Ui.Views;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Services;
 using Assets.Scripts.System.Slam.Milestones;

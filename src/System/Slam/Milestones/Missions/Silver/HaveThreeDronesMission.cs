@@ -1,5 +1,3 @@
-using Assets.Scripts.Scenes.Components.Ui.Resources;
-using Assets.Scripts.Scenes.Model.Ship;
 using Assets.Scripts.System.Slam.Milestones;
 namespace Assets.Scripts.System.Slam.Milestones.Missions.Silver
 {

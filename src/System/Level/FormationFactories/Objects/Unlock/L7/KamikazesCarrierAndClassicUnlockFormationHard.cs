@@ -1,5 +1,4 @@
 using Assets.Scripts.System.Level.FormationFactories.Aggregators;
-using Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L3;
 using Assets.Scripts.System.Models.Spacecraft;
 
 namespace Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L7

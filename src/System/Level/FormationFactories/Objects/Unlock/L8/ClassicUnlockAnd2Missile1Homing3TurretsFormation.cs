@@ -10,7 +10,7 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L8
     public class ClassicUnlockAnd2Missile1Homing3TurretsFormation: TurretsAndClassicUnlockFormationBase, IUnlockSpacecraftFormationFactory
     {
         [Inject]
-        public Aiming2Missile1Homing3TurretsOnRightSide TurretFormation { get; set; }
+        public Objects.L4.Aiming2Missile1Homing3TurretsOnRightSideEasy TurretFormation { get; set; }
         
         public ClassicUnlockAnd2Missile1Homing3TurretsFormation()
             :base(8)

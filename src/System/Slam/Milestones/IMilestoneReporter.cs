@@ -1,0 +1,8 @@
+namespace Assets.Scripts.System.Slam.Milestones
+{
+    public interface IMilestoneReporter
+    {
+        void ReportMilestone(IMilestone milestone);
+        void ReportProgress(IMilestone milestone);
+    }
+}

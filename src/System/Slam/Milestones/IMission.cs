@@ -1,0 +1,7 @@
+namespace Assets.Scripts.System.Slam.Milestones
+{
+    public interface IMission : IMilestone
+    {
+        MissionType MissionType { get; }
+    }
+}

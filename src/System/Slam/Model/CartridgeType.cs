@@ -1,0 +1,7 @@
+namespace Assets.Scripts.System.Slam.Model
+{
+    public enum CartridgeType
+    {
+        Perk, Consumable
+    }
+}

@@ -1,0 +1,7 @@
+namespace Assets.Scripts.System.Slam
+{
+    public enum RunEndedReason
+    {
+        Completed, Died, Quit, QuitGraphSelection
+    }
+}

@@ -1,0 +1,14 @@
+// Stands in for the GameJolt API for Unity's user object (GameJolt.API.Objects.User): the player
+// signed in to Game Jolt.
+namespace GameJolt.API.Objects
+{
+    public class User
+    {
+        internal User(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+    }
+}

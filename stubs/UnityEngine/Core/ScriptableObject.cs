@@ -1,0 +1,10 @@
+// Stand-in for the UnityEngine API: ScriptableObject.
+namespace UnityEngine
+{
+	public class ScriptableObject : Object
+	{
+		public ScriptableObject()
+		{
+		}
+	}
+}

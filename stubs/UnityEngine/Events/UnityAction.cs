@@ -1,0 +1,7 @@
+// Stand-in for the UnityEngine API: the UnityAction delegates.
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+
+	public delegate void UnityAction<T0>(T0 arg0);
+}
