@@ -50,7 +50,7 @@ namespace Assets.Scripts.System.Behaviours
                         Damage = damageCause.Health,
                         FrameworkSource = "DestroyIfOffScreenAfterXSecondsBehaviour",
                     };
-                    enemy.Dispatch(damageInfo);
+                    enemy.Dispatch(damageInfo, false);
                     // Pushing the timeout far out makes the kill and the report happen once, not
                     // every frame while still off screen.
                     SecondsUntilKill = 1000000;

@@ -33,7 +33,7 @@ namespace Assets.Scripts.System.Behaviours
                 Target = _radar.Target.transform;
             }
             if (!Target) return;
-            var targetRotation = TransformHelpers.GetTargetRotation(transform, Target.transform.position);
+            var targetRotation = TransformHelpers.GetTargetRotation(transform, Target.transform.position, TransformHelpers.FacingDirection.Right);
             var rot = transform.rotation.eulerAngles.z;
             // eulerAngles.z is always 0–360, so the default MinRotation of -360 is never reached.
             if (rot>MaxRotation)

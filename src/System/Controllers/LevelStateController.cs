@@ -131,20 +131,20 @@ namespace Assets.Scripts.System.Controllers
         }
 
         /// <summary>
-        /// A boss wave reports only BossLevelSetup and never WaveLevelSetup.
+        /// A boss wave reports only Boss and never Wave.
         /// </summary>
         void WaveController_WaveLaunched(Wave wave)
         {
             if (wave.HasBoss())
             {
-                ReportLevelStateChange(LevelState.BossLevelSetup, new BossLevelData()
+                ReportLevelStateChange(LevelState.Boss, new BossLevelData()
                 {
                     Wave = wave
                 });
                 return;
             }
 
-            ReportLevelStateChange(LevelState.WaveLevelSetup, new WaveLevelData()
+            ReportLevelStateChange(LevelState.Wave, new WaveLevelData()
             {
                 Wave = wave,
                 WaveNumber = WaveController.CurrentWave + 1

@@ -170,8 +170,8 @@ namespace Assets.Scripts.System.Controllers
         public GameObject SpawnPointEffectorFx(GameObject parent, float? attractionForce, float radius)
         {
             // A null force compares as false, so null and any non-negative force both produce
-            // Pull; only a negative force gives ReversePull.
-            var fxDirection = attractionForce < 0.0f ? PointEffectorFxViewConfigOptions.PointEffectorFxMode.ReversePull : PointEffectorFxViewConfigOptions.PointEffectorFxMode.Pull;
+            // Attracting; only a negative force gives Repelling.
+            var fxDirection = attractionForce < 0.0f ? PointEffectorFxViewConfigOptions.PointEffectorFxMode.Repelling : PointEffectorFxViewConfigOptions.PointEffectorFxMode.Attracting;
 
             GameObject gameObject = GameObjectController.Instantiate<PointEffectorFxView>(new GameObjectCreatorParams
             {

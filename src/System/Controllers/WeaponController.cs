@@ -60,7 +60,7 @@ namespace Assets.Scripts.System.Controllers
                     // cheapest) falls in tier 2.
                     Weapon weapon = weaponsOrderedByRam[w + r * WeaponsPerTier];
                     // Only blasters are coloured; other types in the tier keep their own colours.
-                    if (weapon.Type == WeaponType.Blaster)
+                    if (weapon.Type == WeaponType.Cannon && weapon.SubType == WeaponSubType.None)
                     {
                         weapon.PlayerColor = _tiersPlayerColors[r];
                         weapon.EnemyColor = _tiersEnemyColors[r];

@@ -12,6 +12,7 @@ namespace Assets.Scripts.System.Models
         Debris,
         Simple,
         Turret,
-        Carrier
+        Carrier,
+        Unknown
     }
 }

@@ -88,7 +88,7 @@ namespace Assets.Scripts.System.Services
                 // Difficulty equals the graph level, so points further from the start are harder.
                 p.Item.Difficulty = p.Level;
 
-                if (p.Item.LevelType == LevelType.Normal)
+                if (p.Item.LevelType == LevelType.None)
                     p.Item.LevelType = LevelType.Regular;
 
                 if (p.Item.SceneryType == SceneryType.None)

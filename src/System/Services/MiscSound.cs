@@ -45,6 +45,7 @@ namespace Assets.Scripts.System.Services
         BallyYellowBall,
         BallyBigBall,
         BallyClusterBall,
+        BallyGreenBall,
 
         #endregion
         #region Gilgamesh
@@ -54,7 +55,10 @@ namespace Assets.Scripts.System.Services
         /// <summary>
         /// This is a sound, separate from the GilgameshWeapons member of the same name.
         /// </summary>
-        GilgameshLaser
+        GilgameshLaser,
+        #endregion
+        #region Babushka
+        Telephone
         #endregion
     }
 }

@@ -14,7 +14,7 @@ namespace Assets.Scripts.Unity.Helpers
         /// A point on the segment has distances to both ends that sum to the segment length;
         /// anything off it sums to more. The threshold widens the accepted band.
         /// </summary>
-        public static bool IsInLineSegment(Vector3 point, Vector3 pa, Vector3 pb, float threshold = 0f)
+        public static bool IsInLineSegment(this Vector3 point, Vector3 pa, Vector3 pb, float threshold = 0f)
         {
             return Vector3.Distance(point, pa) + Vector3.Distance(point, pb) <= Vector3.Distance(pa, pb) + threshold + Epsilon;
         }

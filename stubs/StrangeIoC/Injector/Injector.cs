@@ -34,10 +34,13 @@ namespace strange.extensions.injector.impl
 
         private static int _depth;
 
+        private static bool _running;
+
         internal static void Reset()
         {
             Pending.Clear();
             _depth = 0;
+            _running = false;
         }
 
         internal static object Resolve(InjectionBinder binder, BindingKey key)
@@ -79,7 +82,7 @@ namespace strange.extensions.injector.impl
                 _depth--;
             }
 
-            if (_depth == 0)
+            if (_depth == 0 && !_running)
                 RunPostConstructs();
             return result;
         }
@@ -175,6 +178,19 @@ namespace strange.extensions.injector.impl
         private static void RunPostConstructs()
         {
             // A [PostConstruct] method may resolve more objects; their calls join this queue.
+            _running = true;
+            try
+            {
+                RunPending();
+            }
+            finally
+            {
+                _running = false;
+            }
+        }
+
+        private static void RunPending()
+        {
             while (Pending.Count > 0)
             {
                 var next = Pending[0];

@@ -10,6 +10,7 @@ namespace Assets.Scripts.Scenes.Components.Ui
     /// </summary>
     public class UiBackgroundView : Assets.Scripts.IOToolkit.Views.ViewBase
     {
+        public float Scale;
         private List<RectTransform> _bgElements;
 
         protected override void Start()

@@ -35,6 +35,8 @@ namespace Assets.Scripts.Scenes.Levels.Views
 
         public Assets.Scripts.System.Models.Spacecraft.Spacecraft Spacecraft { get; set; }
 
+        public bool DeactivateSameLayerCollisions { get; set; }
+
         private RuntimeFeatureModule FeatureModule { get { return _featureModule ?? (_featureModule = GetComponent<RuntimeFeatureModule>()); } }
 
         private bool _isDrone;

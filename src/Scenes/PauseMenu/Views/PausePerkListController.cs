@@ -33,7 +33,7 @@ namespace Assets.Scripts.Scenes.PauseMenu.Views
             _listView.SetReferenceElement(ReferenceObj);
             _listView.ReferenceElementAsFactory(ReferenceObj);
             _listView.Items = PerkController.ActivePerks.ToList();
-            _listView.AddScroll<PausePerkListViewScroll>();
+            _listView.AddScroll<Assets.Scripts.System.Features.Perks.IPerk, PausePerkListViewScroll>();
             // Each SetSelectedIndex call here may raise SelectionChanged again, so the handler can
             // run nested.
             _listView.SelectionChanged += (s, a) =>

@@ -35,7 +35,7 @@ namespace Assets.Scripts.System.Models.Levels
         /// Only the first true flag counts. More than three flags goes past the table; empty input
         /// uses index 0.
         /// </summary>
-        public float GetProbability(bool[] hasEvent)
+        public float GetProbability(params bool[] hasEvent)
         {
             if (!hasEvent.Any(b => b))
             {

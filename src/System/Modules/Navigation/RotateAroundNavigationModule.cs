@@ -65,7 +65,7 @@ namespace Assets.Scripts.System.Modules.Navigation
                 {
                     if (FaceTarget > 0)
                     {
-                        TransformHelpers.LookAtTarget(transform, (Vector2)Target.transform.position);
+                        TransformHelpers.LookAtTarget(transform, (Vector2)Target.transform.position, TransformHelpers.FacingDirection.Right);
                     }
                     else if (FaceTarget < 0)
                     {

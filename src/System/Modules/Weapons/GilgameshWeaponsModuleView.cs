@@ -63,7 +63,7 @@ namespace Assets.Scripts.System.Modules.Weapons
         }
 
         public override void FireProjectile(Weapon weapon, Vector2 firingPoint, Quaternion rotation, string sourceTag,
-            ProjectileInformation information, int nrOfProjectiles)
+            ProjectileInformation information = null, int nrOfProjectiles = 1)
         {
             // Every projectile fired by this module lets the current state play its firing audio
             // first.

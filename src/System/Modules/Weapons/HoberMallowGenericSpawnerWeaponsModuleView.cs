@@ -19,7 +19,7 @@ namespace Assets.Scripts.System.Modules.Weapons
             set { base.AudioService = value; }
         }
 
-        public void FireOnce(float delay)
+        public void FireOnce(float delay = 0f)
         {
             StartCoroutine(FireCoroutine(delay));
         }

@@ -95,6 +95,29 @@ namespace Assets.Scripts.System.Modules.Weapons
             }
         }
 
+        protected void StartLasers(WeaponFiringInfo firingInfo)
+        {
+            for (int i = 0; i < firingInfo.Slots.Count; i++)
+            {
+                Weapon laser = firingInfo.Weapons[i];
+                if (laser.Type != WeaponType.Laser) continue;
+
+                FireWeapon(laser, WeaponModuleViewHelpers.GetFiringPoint(this, firingInfo.Slots[i]), firingInfo.Rotation, tag);
+                if (AudioService != null)
+                {
+                    AudioService.StartLaser(laser);
+                }
+            }
+        }
+
+        protected void StopLasers(WeaponFiringInfo firingInfo)
+        {
+            foreach (Weapon laser in firingInfo.Weapons)
+            {
+                if (laser.Type == WeaponType.Laser) StopFiringWeapon(laser);
+            }
+        }
+
         protected virtual void StartLasers()
         {
             // Starts every laser in the loadout at its slot's firing point and rotation.

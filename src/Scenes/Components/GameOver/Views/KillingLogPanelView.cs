@@ -1,4 +1,6 @@
 using Assets.Scripts.IOToolkit.Views;
+using Assets.Scripts.Scenes.Components.GameOver.Models.Signals;
+using Assets.Scripts.Scenes.Components.Statistics.Models;
 using System.Collections.Generic;
 using UnityEngine.UI;
 
@@ -9,8 +11,33 @@ namespace Assets.Scripts.Scenes.Components.GameOver.Views
         public Text TotalKillsText;
         public Text KillListText;
 
+        [Inject]
+        public RequestStatisticsSignal RequestStatisticsSignal { get; set; }
+
+        [Inject]
+        public SendStatisticsSignal SendStatisticsSignal { get; set; }
+
         public KillingLogPanelView()
         {
+        }
+
+        protected override void Start()
+        {
+            base.Start();
+            SendStatisticsSignal.AddListener(OnStatisticsReceived);
+            RequestStatisticsSignal.Dispatch();
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            SendStatisticsSignal.RemoveListener(OnStatisticsReceived);
+        }
+
+        private void OnStatisticsReceived(GameOverStatistics statistics)
+        {
+            UpdateTotalKillsText(statistics.TotalKills);
+            UpdateKillListText(statistics.KillCountTable);
         }
         
         public void UpdateTotalKillsText(int totalKills)

@@ -67,7 +67,7 @@ namespace Assets.Scripts.Scenes.Levels.Views.Bosses
 
         public override void OnStateEnter()
         {
-            AudioService.PlayUnique(OnStateEnterSfx, audioConfig: AudioConfig);
+            AudioService.PlayUnique(OnStateEnterSfx, config: AudioConfig);
             // The animator must define "Enter" and "Exit" triggers for the two states.
             Animator.SetTrigger("Enter");
         }
@@ -89,7 +89,7 @@ namespace Assets.Scripts.Scenes.Levels.Views.Bosses
 
         public override void OnStateEnter()
         {
-            AudioService.PlayUnique(OnStateEnterSfx, audioConfig: AudioConfig);
+            AudioService.PlayUnique(OnStateEnterSfx, config: AudioConfig);
             Animator.SetTrigger("Exit");
         }
     }
