@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Assets.Scripts.IOToolkit.Contexts;
+using Assets.Scripts.Scenes.Components.MainData;
+using PlayerHost;
+using strange.extensions.injector.impl;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Assembly_CSharp.Tests
+{
+    /// <summary>
+    /// Starts the game on the engine stand-in as stubs/Player does: a clean engine, a new save folder, the Player's
+    /// scene table and utility prefabs, then the splash scene, whose context boots the shared bindings.
+    /// </summary>
+    public static class GameBoot
+    {
+        public static readonly List<string> Errors = new List<string>();
+
+        public static string SaveFolder { get; private set; }
+
+        public static void Start(string saveFolder = null)
+        {
+            Engine.Reset();
+            CrossContextStore.Reset();
+            // The first context of the process does the shared bindings; each test is a new process start.
+            typeof(MainDataContext).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            Errors.Clear();
+            Application.logMessageReceived += (condition, stackTrace, type) =>
+            {
+                if (type == LogType.Exception || type == LogType.Error)
+                {
+                    Errors.Add(condition);
+                }
+            };
+            SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory().FullName + Path.DirectorySeparatorChar;
+            GameHost.Prepare(SaveFolder);
+            StandInScenes.Load("SplashScreen");
+            Engine.RunFrames(2);
+        }
+
+        /// <summary>
+        /// What the current context's binder gives, as the game's own [Inject] would.
+        /// </summary>
+        public static T Get<T>()
+        {
+            return ContextManager.Instance.CurrentContext.InjectionBinder.GetInstance<T>();
+        }
+
+        /// <summary>
+        /// Loads a scene as the game's navigation does and runs a few frames.
+        /// </summary>
+        public static void Load(string scene, int frames = 2)
+        {
+            StandInScenes.Load(scene);
+            Engine.RunFrames(frames);
+        }
+    }
+}
