@@ -15,7 +15,8 @@ namespace PlayerHost
     {
         public static int Main(string[] args)
         {
-            var data = Path.Combine(Path.GetTempPath(), "space-shooter-save");
+            // The game appends its save file names to this path without a separator.
+            var data = Path.Combine(Path.GetTempPath(), "space-shooter-save") + Path.DirectorySeparatorChar;
             var presses = new Dictionary<int, List<string>>();
             var scenes = new List<KeyValuePair<string, int>>();
 

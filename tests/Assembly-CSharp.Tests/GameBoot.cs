@@ -2,11 +2,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Assets.Scripts.IOToolkit.Contexts;
+using Assets.Scripts.IOToolkit.Resources;
 using Assets.Scripts.Scenes.Components.MainData;
+using Assets.Scripts.Scenes.Components.Ui;
 using PlayerHost;
 using strange.extensions.injector.impl;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 namespace Assembly_CSharp.Tests
 {
@@ -23,9 +26,12 @@ namespace Assembly_CSharp.Tests
         public static void Start(string saveFolder = null)
         {
             Engine.Reset();
+            Engine.RethrowExceptions = false;
             CrossContextStore.Reset();
             // The first context of the process does the shared bindings; each test is a new process start.
             typeof(MainDataContext).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            // Views of the previous run are gone without their OnDestroy; their language handlers go with them.
+            typeof(ResourceManager).GetField("LanguageChanged", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ResourceManager.Instance, null);
             Errors.Clear();
             Application.logMessageReceived += (condition, stackTrace, type) =>
             {
@@ -37,7 +43,22 @@ namespace Assembly_CSharp.Tests
             SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory().FullName + Path.DirectorySeparatorChar;
             GameHost.Prepare(SaveFolder);
             StandInScenes.Load("SplashScreen");
+            AddMessageBox(GameObject.Find("SplashScreen").GetComponent<MainDataContext>());
             Engine.RunFrames(2);
+        }
+
+        /// <summary>
+        /// The splash scene's message box, which milestone reporters show their messages in.
+        /// </summary>
+        private static void AddMessageBox(MainDataContext context)
+        {
+            var box = new GameObject("MessageBox");
+            box.AddComponent<RectTransform>();
+            box.transform.SetParent(context.transform, false);
+            var messageBox = box.AddComponent<MessageBoxView>();
+            messageBox.Title = new GameObject("Title").AddComponent<Text>();
+            messageBox.Message = new GameObject("Message").AddComponent<Text>();
+            context.MessageBox = messageBox;
         }
 
         /// <summary>

@@ -93,6 +93,7 @@ namespace Assets.Scripts.System.Controllers
             // With no saved audio data, each channel's current volume is written back to itself,
             // copying the scene defaults into a new AudioData.
             _audio = AudioService as AudioServiceView;
+            SetDefaultsFromScene();
             _audioData = MetricsController.Metrics.OptionsData.AudioData;
             if (_audioData != null)
             {
@@ -123,8 +124,16 @@ namespace Assets.Scripts.System.Controllers
             ExplosionsAndMisc = expDef;
         }
 
+        private void SetDefaultsFromScene()
+        {
+            _bgDef = _audio._bgAudio.volume;
+            _sfxDef = _audio._sfxAudio.volume;
+            _lasersDef = _audio._laserAudio.volume;
+            _expDef = _audio._miscAndExplosionsAudio.volume;
+        }
+
         /// <summary>
-        /// The default fields are never assigned here, so this sets every channel to 0.
+        /// Restores the volumes the scene's audio sources had before saved options were applied.
         /// </summary>
         public void SetDefault()
         {

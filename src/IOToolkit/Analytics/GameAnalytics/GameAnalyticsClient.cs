@@ -118,8 +118,6 @@ namespace Assets.Scripts.IOToolkit.Analytics.GameAnalytics
                 {
                     ev["length"] = (int) (DateTime.UtcNow - _sessionStart).TotalSeconds;
                 }
-
-                _sessionId = null;
             }
 
             Send(new[] {ev});

@@ -63,7 +63,7 @@ namespace Assets.Scripts.Scenes.MainMenu.Views
         {
             StartButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameStart;
             QuitButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameQuit;
-            ContinueButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameContinue;
+            ContinueButton.gameObject.GetComponentInChildren<Text>(true).text = System.Resources.MenuStringResources.GameContinue;
             TutorialButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameTutorial;
             AboutButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameAbout;
             OptionsButton.GetComponentInChildren<Text>().text = System.Resources.MenuStringResources.GameOptions;

@@ -11,6 +11,7 @@ namespace Assets.Scripts.System.Models.Levels
     {
         public LevelDetails()
         {
+            LevelProbabilities = new LevelProbabilities();
         }
 
         public LevelType LevelType { get; set; }

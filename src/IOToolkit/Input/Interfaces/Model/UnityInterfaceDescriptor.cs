@@ -50,7 +50,7 @@ namespace Assets.Scripts.IOToolkit.Input.Interfaces.Model
     {
         public PS4InterfaceDescriptor()
         {
-            Keywords = new[] { "PS4", "DS4" };
+            Keywords = new[] { "ps4", "ds4" };
             Names = new[] { "wireless controller" };
             PrettyName = "PS4 Controller";
         }
