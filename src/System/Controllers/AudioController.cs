@@ -92,8 +92,11 @@ namespace Assets.Scripts.System.Controllers
         {
             // With no saved audio data, each channel's current volume is written back to itself,
             // copying the scene defaults into a new AudioData.
-            _audio = AudioService as AudioServiceView;
-            SetDefaultsFromScene();
+            if (_audio == null)
+            {
+                _audio = AudioService as AudioServiceView;
+                SetDefaultsFromScene();
+            }
             _audioData = MetricsController.Metrics.OptionsData.AudioData;
             if (_audioData != null)
             {

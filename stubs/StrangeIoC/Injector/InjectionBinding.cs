@@ -8,8 +8,9 @@ namespace strange.extensions.injector.impl
     internal sealed class InjectionBinding : IInjectionBinding
     {
         /// <summary>
-        /// The binder that registered the binding; it builds and injects what the binding creates,
-        /// even when another context asks.
+        /// The binder that registered the binding; it builds and injects what a local binding creates.
+        /// A cross-context binding is built by the binder that asks, so its object gets that context's
+        /// bindings.
         /// </summary>
         private readonly InjectionBinder _owner;
         private Type _to;
@@ -82,24 +83,25 @@ namespace strange.extensions.injector.impl
         /// <summary>
         /// Runs inside an injection scope (Injector.Resolve).
         /// </summary>
-        internal object Resolve()
+        internal object Resolve(InjectionBinder requester)
         {
             if (_hasValue)
                 return _value;
 
+            var binder = _crossContext ? requester : _owner;
             var type = _to ?? Key.Type;
-            if (type != Key.Type && _owner.IsBound(type))
-                return _owner.GetInstance(type);
+            if (type != Key.Type && binder.IsBound(type))
+                return binder.GetInstance(type);
 
             if (!_singleton)
-                return Injector.Create(type, _owner, null, null, null);
+                return Injector.Create(type, binder, null, null, null);
             if (_created)
                 return _instance;
 
             try
             {
                 // Stored before injection, so singletons that inject each other find this one.
-                return Injector.Create(type, _owner, o =>
+                return Injector.Create(type, binder, o =>
                 {
                     _instance = o;
                     _created = true;

@@ -50,7 +50,7 @@ namespace strange.extensions.injector.impl
                 var binding = binder.Find(key);
                 if (binding == null)
                     throw new InjectionException("Nothing is bound to " + key + ".");
-                return binding.Resolve();
+                return binding.Resolve(binder);
             });
         }
 

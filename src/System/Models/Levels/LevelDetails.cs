@@ -12,6 +12,7 @@ namespace Assets.Scripts.System.Models.Levels
         public LevelDetails()
         {
             LevelProbabilities = new LevelProbabilities();
+            SceneryType = SceneryType.None;
         }
 
         public LevelType LevelType { get; set; }

@@ -1,0 +1,104 @@
+using System.Linq;
+using Assets.Scripts.Scenes.Levels.Models;
+using Assets.Scripts.Scenes.Levels.Models.Signals;
+using Assets.Scripts.Scenes.Levels.Ui;
+using Assets.Scripts.Scenes.Levels.Views.Bosses;
+using Assets.Scripts.System.Controllers;
+using Assets.Scripts.System.Models;
+using Assets.Scripts.System.Models.Bosses;
+using Assets.Scripts.System.Models.Levels;
+using Assets.Scripts.Unity.Services;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Assembly_CSharp.Tests.InLevel
+{
+    public class BossTests : System.IDisposable
+    {
+        public void Dispose()
+        {
+            LevelRun.Leave();
+        }
+
+        [Fact]
+        public void TheFinalBossArrivesWithItsMusicAndBarChangesStageUnderFireAndDiesOnce()
+        {
+            LevelRun.ChooseShip(0, 1);
+            RegisterBally();
+            StandInResources.Register("Audio/Backgrounds/Bosses/Bally", StandInResources.CreateAudioClip("Bally"));
+            ((AudioServiceView)AudioServiceView.Instance).enabled = false;
+            ((AudioServiceView)AudioServiceView.Instance).enabled = true;
+
+            LevelRun.Enter(level => level.IsFinalBoss);
+            var states = LevelRun.Get<LevelStateController>();
+            Assert.Equal(LevelState.Boss, states.CurrentState);
+            Assert.Equal("Bally", ((AudioServiceView)AudioServiceView.Instance)._bgAudio.clip.name);
+            var bar = GameObject.Find("BossHealth").GetComponent<BossHealthView>();
+            Assert.Equal("BALLY", bar.TextGo.GetComponent<Text>().text);
+            Assert.DoesNotContain(LevelRun.Get<SpacecraftMapper>().Keys, v => v is BallyView);
+
+            Engine.RunFor(7.1f);
+            var view = (BallyView)LevelRun.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
+            var boss = (Bally)view.Spacecraft;
+            var full = boss.Health;
+            var width = bar.HealthBar.GetComponent<RectTransform>().sizeDelta.x;
+            var damage = LevelRun.Get<SpacecraftTookDamageSignal>();
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = full * 0.35f });
+            Assert.Equal(1, boss.CurrentStage);
+            Assert.True(view.GetComponent<Animator>().GetBool("Stage2"));
+            Assert.Equal(width * 0.65f, bar.HealthBar.GetComponent<RectTransform>().sizeDelta.x, 1);
+
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = full });
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = 1f });
+            var player = GameBoot.Get<MetricsController>().Metrics.PlayerMetrics;
+            Assert.Equal(1, player.BossKillTable["Bally"]);
+            Assert.True(bar.GetComponent<Animator>().GetBool("Destroy"));
+            Assert.Equal(1, GameBoot.Get<StellarNetController>().GetNrOfTypesBossesDefeated());
+            Assert.False(view.GetComponent<Collider2D>().enabled);
+            Assert.Equal(LevelState.End, states.CurrentState);
+        }
+
+        [Fact]
+        public void ABossWithoutItsOwnMusicGetsTheDefaultAndPassesOneStagePerHitUntilItsLastStageBlinks()
+        {
+            LevelRun.ChooseShip(0, 1);
+            RegisterBally();
+            LevelRun.Enter(level => level.IsFinalBoss);
+            Assert.Equal("HoberMallow", ((AudioServiceView)AudioServiceView.Instance)._bgAudio.clip.name);
+            Engine.RunFor(7.1f);
+            var view = (BallyView)LevelRun.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
+            var boss = (Bally)view.Spacecraft;
+            var animator = view.GetComponent<Animator>();
+            var damage = LevelRun.Get<SpacecraftTookDamageSignal>();
+
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = boss.Health - boss.HealthStages[1] + 1f });
+            Assert.Equal(1, boss.CurrentStage);
+            Assert.False(animator.GetBool("Stage3"));
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = 1f });
+            Assert.Equal(2, boss.CurrentStage);
+            Assert.True(animator.GetBool("Stage3"));
+
+            damage.Dispatch(new DamageInfo { Target = boss, Damage = boss.Health - boss.HealthStages[2] + 1f });
+            Assert.Equal(3, boss.CurrentStage);
+            Assert.True(animator.GetBool("Stage4"));
+            Engine.RunFor(boss.Data.Stage4Interval + 0.1f);
+            Assert.False(animator.GetBool("Stage4"));
+            Assert.True(animator.GetBool("Stage1"));
+            Engine.RunFor(boss.Data.Stage4Interval);
+            Assert.True(animator.GetBool("Stage4"));
+        }
+
+        private static void RegisterBally()
+        {
+            var bally = StandInResources.CreatePrefab("Bally");
+            bally.AddComponent<Rigidbody2D>();
+            bally.AddComponent<CircleCollider2D>().isTrigger = true;
+            bally.AddComponent<SpriteRenderer>();
+            bally.AddComponent<Animator>();
+            bally.AddComponent<BallyView>();
+            StandInResources.Register("Spacecrafts/Bosses/Bally", bally);
+        }
+    }
+}
