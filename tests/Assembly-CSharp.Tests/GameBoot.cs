@@ -2,9 +2,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Assets.Scripts.IOToolkit.Contexts;
+using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.IOToolkit.Resources;
+using Assets.Scripts.IOToolkit.Resources.Data;
+using Assets.Scripts.IOToolkit.Views.Services;
 using Assets.Scripts.Scenes.Components.MainData;
 using Assets.Scripts.Scenes.Components.Ui;
+using Assets.Scripts.Scenes.MainMenu.Views;
+using Assets.Scripts.System.Controllers;
 using PlayerHost;
 using strange.extensions.injector.impl;
 using UnityEngine;
@@ -30,8 +35,15 @@ namespace Assembly_CSharp.Tests
             CrossContextStore.Reset();
             // The first context of the process does the shared bindings; each test is a new process start.
             typeof(MainDataContext).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            // Views of the previous run are gone without their OnDestroy; their language handlers go with them.
+            // Views of the previous run are gone without their OnDestroy; their language handlers go with them, and
+            // the other statics a new process starts without.
             typeof(ResourceManager).GetField("LanguageChanged", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ResourceManager.Instance, null);
+            ResourceManager.Instance.SetCurrentLanguage(Languages.English);
+            typeof(InputController).GetField("Self", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(InputController).GetField("ActiveInterfaceChanged", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(MainMenuView).GetField("_showedLang", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            LevelController.NextLevelConfiguration = null;
+            UiViewManager.ViewManager = null;
             Errors.Clear();
             Application.logMessageReceived += (condition, stackTrace, type) =>
             {

@@ -1,9 +1,10 @@
 using System;
 using System.Linq;
 using Assembly_CSharp.Tests.InLevel;
+using Assembly_CSharp.Tests.Run;
+using Assets.Scripts.Scenes.Levels;
 using Assets.Scripts.Scenes.Components.Elements;
 using Assets.Scripts.Scenes.Levels.Models;
-using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Ui.Consumables;
 using Assets.Scripts.Scenes.Levels.Views.Weapons;
 using Assets.Scripts.System.Controllers;
@@ -50,11 +51,11 @@ namespace Assembly_CSharp.Tests.Consumables
             Assert.Equal("1", hud.ConsumableCount.GetComponent<Text>().text);
 
             // Kills through the damage signal: each adds its kind's points to both consumables.
-            var damage = LevelRun.Get<EnemyTookDamageSignal>();
-            var enemies = LevelRun.Get<SpacecraftMapper>().Views.Keys.Where(s => s.Type != SpacecraftType.Arnold).Take(2).ToList();
+            var level = GameObject.Find("Levels").GetComponent<LevelsContext>();
+            var enemies = RunStart.Enemies(level).Take(2).ToList();
             foreach (var enemy in enemies)
             {
-                damage.Dispatch(new DamageInfo { Target = enemy, Damage = enemy.Health + 1 }, true);
+                RunStart.Destroy(level, enemy);
             }
             var points = enemies.Sum(e => GameBoot.Get<EnemyPointsController>().GetSpacecraftKillPoints(e));
             Assert.True(points > 0);

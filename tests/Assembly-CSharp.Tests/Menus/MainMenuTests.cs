@@ -55,9 +55,12 @@ namespace Assembly_CSharp.Tests.Menus
             Assert.Equal(MenuStringResources.GameStart, menu.StartButton.GetComponentInChildren<Text>().text);
             Assert.Equal(MenuStringResources.GameOptions, menu.OptionsButton.GetComponentInChildren<Text>().text);
             Assert.NotEqual("GameStart", MenuStringResources.GameStart);
-            // First run: no language saved, so the language prompt opens over the menu.
+            // First run: no language saved, so the language prompt opens over the menu, which loses focus: a
+            // press meant for the menu does nothing.
             Assert.Contains("LangSelPop", StandInScenes.LoadedScenes);
             Assert.Null(EventSystem.current.currentSelectedGameObject);
+            SceneParts.Press(KeyCode.Return);
+            Assert.Equal(new[] { "MainMenu", "LangSelPop" }, StandInScenes.LoadedScenes);
             UnitySceneNavigationService.UnloadScene(GameScenes.LangSelPop);
             Engine.RunFrames(2);
             // Nothing to continue: the button is hidden and focus starts on Start.

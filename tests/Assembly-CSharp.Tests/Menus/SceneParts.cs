@@ -20,10 +20,10 @@ using UnityEngine.UI;
 namespace Assembly_CSharp.Tests.Menus
 {
     /// <summary>
-    /// The objects the game's scenes carry and the build does not write: the persistent input rig of the
-    /// splash scene and the views of the scene whose context is current.
+    /// What the game's scenes, prefabs and clips carry and the build does not write: the splash scene's input rig,
+    /// the sounds, the ship prefabs, and the views of a loaded scene.
     /// </summary>
-    public static class SceneParts
+    internal static class SceneParts
     {
         /// <summary>
         /// Event system with the game's input module, controller broker and back-button manager, kept for the run.

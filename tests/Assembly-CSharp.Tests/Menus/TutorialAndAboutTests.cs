@@ -3,6 +3,7 @@ using Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components;
 using Assets.Scripts.Scenes.Tutorial.Views;
 using Assets.Scripts.System;
 using Assets.Scripts.System.ViewModels;
+using Assets.Scripts.Unity.Services;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -18,7 +19,7 @@ namespace Assembly_CSharp.Tests.Menus
             SceneParts.AddInput();
             SceneParts.AddAudio();
             var menu = MainMenuTests.OpenMainMenu();
-            Assets.Scripts.Unity.Services.UnitySceneNavigationService.UnloadScene(GameScenes.LangSelPop);
+            UnitySceneNavigationService.UnloadScene(GameScenes.LangSelPop);
             Engine.RunFrames(2);
 
             MainMenuTests.Press(menu.AboutButton);
@@ -33,7 +34,6 @@ namespace Assembly_CSharp.Tests.Menus
 
             MainMenuTests.Press(menu.TutorialButton);
             Assert.Equal("Tutorial", StandInScenes.ActiveScene);
-            GameObject confirmation = null;
             var tutorial = SceneParts.AddView<TutorialControlView>((v, t) =>
             {
                 var pages = SceneParts.Child(t, "Pages");
@@ -42,14 +42,14 @@ namespace Assembly_CSharp.Tests.Menus
                 v.Intro.AddComponent<MenuDataTemplate>();
                 v.TutorialPanels = new[] { SceneParts.Child(pages.transform, "Move"), SceneParts.Child(pages.transform, "Fire") };
                 Array.ForEach(v.TutorialPanels, p => p.AddComponent<MenuDataTemplate>());
-                v.Confirmation = confirmation = SceneParts.Child(pages.transform, "Confirmation");
+                v.Confirmation = SceneParts.Child(pages.transform, "Confirmation");
+                v.Confirmation.AddComponent<ConfirmationDataTemplate>();
                 v.LeftArrow = SceneParts.Child(t, "Left");
                 v.LeftArrow.AddComponent<Animator>();
                 v.RightArrow = SceneParts.Child(t, "Right");
                 v.RightArrow.AddComponent<Animator>();
                 t.gameObject.AddComponent<RectTransform>();
             });
-            confirmation.AddComponent<ConfirmationDataTemplate>();
             Engine.RunFrames(2);
             var pagesList = tutorial.GameSetupDataTemplate.transform.parent.GetComponent<MenuListView>();
 

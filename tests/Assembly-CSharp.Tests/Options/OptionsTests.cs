@@ -25,6 +25,7 @@ namespace Assembly_CSharp.Tests.Options
         {
             return SceneParts.AddView<OptionsListController>((v, t) =>
             {
+                // The page template sits outside the list: every child of the list is a page.
                 v.ReferenceObj = SceneParts.Child(t, "Reference");
                 v.ReferenceObj.transform.SetParent(null);
                 foreach (var page in pages)
@@ -34,11 +35,14 @@ namespace Assembly_CSharp.Tests.Options
             });
         }
 
-        private static void LanguagePage(Transform list, bool isPrompt)
+        /// <summary>
+        /// The language prompt scene's one page.
+        /// </summary>
+        private static void LanguagePrompt(Transform list)
         {
             var page = SceneParts.Child(list, "Language");
             var view = page.AddComponent<OptionsLanguageView>();
-            view.IsLangSelPop = isPrompt;
+            view.IsLangSelPop = true;
             view.ListParent = SceneParts.Child(page.transform, "Languages");
             view.ReferenceObj = SceneParts.Child(page.transform, "Row");
             var row = view.ReferenceObj.AddComponent<LanguageItemTemplate>();
@@ -59,7 +63,7 @@ namespace Assembly_CSharp.Tests.Options
             return bar;
         }
 
-        private static void AudioPage(Transform list)
+        private static OptionsAudioView AudioPage(Transform list)
         {
             var page = SceneParts.Child(list, "Audio");
             var view = page.AddComponent<OptionsAudioView>();
@@ -68,6 +72,7 @@ namespace Assembly_CSharp.Tests.Options
             view.Laser = VolumeBar(page.transform, "Lasers");
             view.ExpNMisc = VolumeBar(page.transform, "Explosions");
             view.SetDefaultButton = SceneParts.Button(page.transform, "Default");
+            return view;
         }
 
         internal static OptionsGameDataView DataPage(Transform list)
@@ -102,7 +107,7 @@ namespace Assembly_CSharp.Tests.Options
             {
                 var menu = MainMenuTests.OpenMainMenu();
                 // First run: the language prompt, a list starting on the current language.
-                AddOptionsList(t => LanguagePage(t, true));
+                AddOptionsList(LanguagePrompt);
                 Engine.RunFrames(3);
                 SceneParts.Press(KeyCode.DownArrow);
                 SceneParts.Press(KeyCode.DownArrow);
@@ -114,8 +119,9 @@ namespace Assembly_CSharp.Tests.Options
                 metrics.Metrics.PlayerMetrics.Deaths = 3;
                 metrics.Metrics.GameMetrics.Runs = 4;
                 MainMenuTests.Press(menu.OptionsButton);
+                OptionsAudioView volumes = null;
                 OptionsGameDataView data = null;
-                AddOptionsList(AudioPage, t => data = DataPage(t));
+                AddOptionsList(t => volumes = AudioPage(t), t => data = DataPage(t));
                 Engine.RunFrames(3);
                 var audio = GameBoot.Get<AudioController>();
                 // Edit the background volume: already at the top, Right goes nowhere; Left twice lowers it.
@@ -128,6 +134,11 @@ namespace Assembly_CSharp.Tests.Options
                 Assert.Equal(0.9f, audio.Background, 3);
                 Assert.Equal(0.9f, metrics.Metrics.OptionsData.AudioData.Background, 3);
                 Assert.Equal(1f, audio.Sfx);
+                MainMenuTests.Press(volumes.Sfx.GetComponentInParent<Button>());
+                Step(KeyCode.LeftArrow);
+                SceneParts.Press(KeyCode.Return);
+                Assert.Equal(0.95f, audio.Sfx, 3);
+                Assert.Equal(0.9f, audio.Background, 3);
 
                 // Next page: game data. A full reset asked for and cancelled changes nothing.
                 SceneParts.Press(KeyCode.RightArrow);
@@ -151,6 +162,7 @@ namespace Assembly_CSharp.Tests.Options
                 GameBoot.Start(GameBoot.SaveFolder);
                 Assert.Equal(Languages.Spanish, ResourceManager.Instance.CurrentLanguage);
                 Assert.Equal(0.9f, GameBoot.Get<AudioController>().Background, 3);
+                Assert.Equal(0.95f, GameBoot.Get<AudioController>().Sfx, 3);
                 Assert.Equal(0, GameBoot.Get<MetricsController>().Metrics.PlayerMetrics.Deaths);
             }
             finally

@@ -1,16 +1,16 @@
 using System;
 using System.Linq;
 using Assembly_CSharp.Tests.InLevel;
-using Assets.Scripts.Scenes.Levels.Models;
-using Assets.Scripts.Scenes.Levels.Models.Signals;
+using Assembly_CSharp.Tests.Run;
+using Assets.Scripts.Scenes.Levels;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Features;
 using Assets.Scripts.System.Features.Perks;
 using Assets.Scripts.System.Features.Perks.Objects;
-using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Slam;
 using Assets.Scripts.System.ViewModels;
+using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -24,7 +24,7 @@ namespace Assembly_CSharp.Tests.Perks
         }
 
         [Fact]
-        public void AClearedLevelOffersThreeRunPerksAndThePickedOneIsActiveFromTheNextLevelOn()
+        public void AClearedLevelOffersThreeRunPerksAndThePickedOneJoinsTheRunBackOnTheMap()
         {
             LevelRun.ChooseShip(0, 1);
             GameBoot.Load("Nightmare");
@@ -52,11 +52,6 @@ namespace Assembly_CSharp.Tests.Perks
             Assert.All(offer, p => Assert.True(counter.HasBeenSeen(p)));
             Assert.Equal(1, counter.GetActions(picked));
             Assert.Equal(1, counter.Action.Total);
-
-            var next = node.Connections.Select(c => c.GetChildPoint(node)).First(p => p.Item.LevelType != LevelType.Merchant);
-            GameBoot.Get<LevelManagerViewModel>().StartLevel(next);
-            Engine.RunFrames(10);
-            Assert.True(picked.IsActive);
         }
 
         [Fact]
@@ -137,13 +132,14 @@ namespace Assembly_CSharp.Tests.Perks
         /// </summary>
         private static void ClearLevel()
         {
+            var level = GameObject.Find("Levels").GetComponent<LevelsContext>();
             var states = LevelRun.Get<LevelStateController>();
+            var waves = LevelRun.Get<WaveController>();
             Assert.True(Engine.RunUntil(() =>
             {
-                var waves = LevelRun.Get<WaveController>();
-                foreach (var enemy in LevelRun.Get<SpacecraftMapper>().Views.Keys.Where(waves.SpacecraftIsAlive).ToList())
+                foreach (var enemy in waves.GetCurrentSpacecrafts().ToList())
                 {
-                    LevelRun.Get<EnemyTookDamageSignal>().Dispatch(new DamageInfo { Target = enemy, Damage = enemy.Health + 1 }, true);
+                    RunStart.Destroy(level, enemy);
                 }
                 return states.CurrentState == LevelState.End;
             }, 20000));

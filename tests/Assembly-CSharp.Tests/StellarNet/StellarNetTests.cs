@@ -67,7 +67,7 @@ namespace Assembly_CSharp.Tests.StellarNet
         }
 
         [Fact]
-        public void StellarNetShowsTheSavedRecordAndItsTabsAndCloseOnCancel()
+        public void StellarNetShowsTheSavedRecordInTabsAndClosesOnCancel()
         {
             GameBoot.Start();
             // A record made in play: two levels with two ships, a death, two kills, and one boss beaten seven
