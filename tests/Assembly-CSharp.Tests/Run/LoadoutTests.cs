@@ -37,7 +37,7 @@ namespace Assembly_CSharp.Tests.Run
             var left = selection.AvailableRam;
             // Over the budget: refused, nothing spent.
             selection.SelectedSlot = selection.WeaponSlots[2];
-            Assert.False(selection.InstallWeapon(offered.First(w => w.Ram > left)));
+            Assert.False(selection.InstallWeapon(offered.Skip(2).First(w => w.Ram > left)));
             Assert.Null(selection.WeaponSlots[2].Weapon);
             Assert.Equal(left, selection.AvailableRam);
             Assert.Equal(1, selection.AvailableSlots);

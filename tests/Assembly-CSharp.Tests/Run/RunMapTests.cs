@@ -29,7 +29,7 @@ namespace Assembly_CSharp.Tests.Run
             Assert.Equal(3, levels.MissionController.CurrentMissions.Count);
             Assert.Equal(1, levels.MetricsController.Metrics.GameMetrics.Runs);
 
-            // Back on the map (the selection screen closing refocuses it): the same run, the same names.
+            // The map scene started again (as after a level): the same run, the same names.
             var names = points.Select(p => p.Item.Name).ToList();
             RunStart.ShowMap();
             Assert.Equal(points, levels.Map.ToList());
