@@ -40,7 +40,6 @@ namespace Assembly_CSharp.Tests.InLevel
             Engine.RethrowExceptions = false;
             GameBoot.Start();
             RegisterClips();
-            GiveTheMessageBoxItsTexts();
             GameBoot.Load("SpacecraftSelectionMenu");
             var selection = GameBoot.Get<SelectionViewModel>();
             selection.Initialize();
@@ -186,19 +185,6 @@ namespace Assembly_CSharp.Tests.InLevel
             audio.enabled = true;
         }
 
-        /// <summary>
-        /// The splash scene's message box is absent here, and the box made in its place lacks the texts its
-        /// prefab would carry; milestone messages (a first kill) write to them.
-        /// </summary>
-        private static void GiveTheMessageBoxItsTexts()
-        {
-            var box = (MessageBoxView)GameBoot.Get<IMessageBoxService>();
-            if (box.Title == null)
-            {
-                box.Title = new GameObject("Title").AddComponent<Text>();
-                box.Message = new GameObject("Message").AddComponent<Text>();
-            }
-        }
 
         private static void RegisterShipPrefabs()
         {

@@ -15,7 +15,6 @@ namespace Assembly_CSharp.Tests.Run
         {
             Engine.RethrowExceptions = false;
             GameBoot.Start();
-            RunStart.FillMessageBox();
             // A reward won in an earlier run, held in the save.
             var cartridge = GameBoot.Get<CartdridgeController>().AddCartdridgeOfType(CartridgeRarity.Common, 2);
             GameBoot.Load("Nightmare");

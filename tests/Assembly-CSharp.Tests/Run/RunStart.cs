@@ -21,6 +21,7 @@ using Assets.Scripts.Unity.Services;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
+using Assembly_CSharp.Tests.Menus;
 using UnityEngine.UI;
 
 namespace Assembly_CSharp.Tests.Run
@@ -37,21 +38,10 @@ namespace Assembly_CSharp.Tests.Run
         {
             Engine.RethrowExceptions = false;
             GameBoot.Start();
-            FillMessageBox();
             GameBoot.Load("Nightmare");
             return ShowMap();
         }
 
-        /// <summary>
-        /// The splash scene's message box (unlocked achievements, ships): its two texts on the box the context
-        /// bound in its place.
-        /// </summary>
-        public static void FillMessageBox()
-        {
-            var box = (MessageBoxView)GameBoot.Get<IMessageBoxService>();
-            box.Title = new GameObject("Title").AddComponent<Text>();
-            box.Message = new GameObject("Message").AddComponent<Text>();
-        }
 
         /// <summary>
         /// What LevelGenerationView.Start does: the view model's start, the background's sceneries, the names.
@@ -131,21 +121,7 @@ namespace Assembly_CSharp.Tests.Run
 
             AddClips();
 
-            foreach (var spacecraft in GameBoot.Get<SpacecraftController>().GetAllSpacecrafts())
-            {
-                var name = string.IsNullOrEmpty(spacecraft.PrefabName) ? spacecraft.Name : spacecraft.PrefabName;
-                var ship = StandInResources.CreatePrefab(name);
-                ship.AddComponent<Rigidbody2D>();
-                ship.AddComponent<PolygonCollider2D>();
-                ship.AddComponent<SpriteRenderer>();
-                ship.AddComponent<Animator>();
-                ship.AddComponent<SpacecraftView>();
-                StandInResources.Register(Paths.PrefabResources.GetFolderForSpacecrafts(spacecraft.Type) + name, ship);
-            }
-            var dash = StandInResources.CreatePrefab("DashingFX");
-            dash.AddComponent<TrailRenderer>().enabled = false;
-            dash.AddComponent<DashingFxView>();
-            StandInResources.Register("Misc/FX/DashingFX", dash);
+            SceneParts.AddShipPrefabs();
 
             var bar = StandInResources.CreatePrefab("SpacecraftFactoryHealth");
             bar.AddComponent<RectTransform>();

@@ -29,7 +29,6 @@ namespace Assembly_CSharp.Tests.Slam
         public void ClearedLevelsCompleteTheRunsMissionAndTheAchievementsWhichAreShownSentAndSaved()
         {
             GameBoot.Start();
-            RunStart.FillMessageBox();
             var levels = GameBoot.Get<LevelController>();
             var missions = GameBoot.Get<MissionController>();
             var achievements = GameBoot.Get<AchievementController>();
@@ -115,7 +114,6 @@ namespace Assembly_CSharp.Tests.Slam
         public void AchievementWithDependenciesIsTrackedOnlyOnceAllOfThemAreCompleted()
         {
             GameBoot.Start();
-            RunStart.FillMessageBox();
             var achievements = GameBoot.Get<AchievementController>();
             var kills = GameBoot.Get<Killed10EnemiesAchievement>();
             // The controller's own reload (Save detaches, Load registers) after the chain is declared.
@@ -150,7 +148,6 @@ namespace Assembly_CSharp.Tests.Slam
         public void EveryNamedAchievementIsCollectedAndOneOfEachKindCompletesFromItsMetric()
         {
             GameBoot.Start();
-            RunStart.FillMessageBox();
             var achievements = GameBoot.Get<AchievementController>();
             var named = typeof(AchievmentsResources).GetProperties().Select(p => p.Name)
                 .Where(n => n.EndsWith("_Name")).Select(n => n.Substring(0, n.Length - "_Name".Length));

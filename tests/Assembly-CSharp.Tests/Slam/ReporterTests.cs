@@ -31,7 +31,6 @@ namespace Assembly_CSharp.Tests.Slam
         public void SteamReporterSetsNoAchievementAndShowsNoBoxWhileSteamIsNotInitialized()
         {
             GameBoot.Start();
-            RunStart.FillMessageBox();
             SteamAchievements.Register("Killed10EnemiesAchievement");
 
             GameBoot.Get<SteamMilestoneReporter>().ReportMilestone(GameBoot.Get<Killed10EnemiesAchievement>());
@@ -46,7 +45,6 @@ namespace Assembly_CSharp.Tests.Slam
         public void GameJoltReporterUnlocksTheTrophyTitledLikeTheMilestoneElseShowsTheBox()
         {
             GameBoot.Start();
-            RunStart.FillMessageBox();
             var reporter = GameBoot.Get<GameJoltMilestoneReporter>();
             var kills = GameBoot.Get<Killed10EnemiesAchievement>();
             var deaths = GameBoot.Get<Died10TimeAchievement>();
