@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Assets.Scripts.IOToolkit.Contexts;
 using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.IOToolkit.Resources;
@@ -88,6 +91,23 @@ namespace Assembly_CSharp.Tests
         {
             StandInScenes.Load(scene);
             Engine.RunFrames(frames);
+        }
+
+        /// <summary>
+        /// Waits up to ten seconds for what arrives off the frame loop, such as the analytics server's requests.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed > TimeSpan.FromSeconds(10))
+                {
+                    return false;
+                }
+                Thread.Sleep(20);
+            }
+            return true;
         }
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Text.Json;
-using System.Threading;
 using Assets.Scripts.IOToolkit.Analytics.GameAnalytics;
 using Assets.Scripts.System.Analytics;
 using Assets.Scripts.System.Behaviours;
@@ -40,7 +38,7 @@ namespace Assembly_CSharp.Tests.Analytics
             }
 
             var server = GameHost.AnalyticsServer;
-            Assert.True(WaitFor(() => Events(server).Count(e => Text(e.Event, "message").StartsWith(error)) == 2));
+            Assert.True(GameBoot.WaitFor(() => Events(server).Count(e => Text(e.Event, "message").StartsWith(error)) == 2));
             var sessions = Events(server).Where(e => Text(e.Event, "message").StartsWith(error)).Select(e => Text(e.Event, "session_id"));
             var mine = Events(server).Where(e => sessions.Contains(Text(e.Event, "session_id"))).ToList();
             Assert.Equal(new[] { GameKey, "GAME_KEY_2_PLACEHOLDER" }, mine.Select(e => e.GameKey).Distinct().OrderBy(k => k));
@@ -78,7 +76,7 @@ namespace Assembly_CSharp.Tests.Analytics
             analytics.ReportError("lost");
             analytics.SessionEnd();
 
-            Assert.True(WaitFor(() => warnings.Any(w => w.Contains("401"))));
+            Assert.True(GameBoot.WaitFor(() => warnings.Any(w => w.Contains("401"))));
             Assert.Equal(refused + 1, server.Received.Count(r => r.StatusCode == 401));
             Assert.Empty(errors);
         }
@@ -105,20 +103,6 @@ namespace Assembly_CSharp.Tests.Analytics
         private static string Text(JsonElement e, string property)
         {
             return e.TryGetProperty(property, out var value) ? value.ToString() : string.Empty;
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(10))
-                {
-                    return false;
-                }
-                Thread.Sleep(20);
-            }
-            return true;
         }
     }
 }

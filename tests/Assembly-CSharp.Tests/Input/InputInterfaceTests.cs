@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Text.Json;
-using System.Threading;
 using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.System.Input;
 using Assets.Scripts.System.Services;
@@ -61,7 +59,7 @@ namespace Assembly_CSharp.Tests.Input
             Assert.True(input.Dash);
             Assert.True(input.Ok);
             Assert.Equal(-0.5f, input.MoveHorizontal);
-            Assert.True(WaitFor(() => server.Events.Count(e => IsConnected(e)) >= reported + 2));
+            Assert.True(GameBoot.WaitFor(() => server.Events.Count(e => IsConnected(e)) >= reported + 2));
 
             StandInInput.SetJoystickNames();
             Engine.Step();
@@ -114,20 +112,6 @@ namespace Assembly_CSharp.Tests.Input
         private static bool IsConnected(JsonElement e)
         {
             return e.TryGetProperty("event_id", out var id) && id.ToString() == "Meta:PS4ControllerDefaultInterface:wireless controller";
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(10))
-                {
-                    return false;
-                }
-                Thread.Sleep(20);
-            }
-            return true;
         }
     }
 }
