@@ -18,6 +18,7 @@ using Assets.Scripts.System.Services;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.ViewModels;
 using Assets.Scripts.Unity.Services;
+using Assembly_CSharp.Tests.Menus;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
@@ -188,17 +189,13 @@ namespace Assembly_CSharp.Tests.InLevel
 
         private static void RegisterShipPrefabs()
         {
+            SceneParts.AddShipPrefabs();
+            // In a level the ships also carry the trigger their contacts are reported through.
             foreach (var spacecraft in GameBoot.Get<SpacecraftController>().GetAllSpacecrafts())
             {
                 var name = string.IsNullOrEmpty(spacecraft.PrefabName) ? spacecraft.Name : spacecraft.PrefabName;
-                var prefab = StandInResources.CreatePrefab(name);
-                prefab.AddComponent<Rigidbody2D>();
-                prefab.AddComponent<PolygonCollider2D>();
-                prefab.AddComponent<CircleCollider2D>().isTrigger = true;
-                prefab.AddComponent<SpriteRenderer>();
-                prefab.AddComponent<Animator>();
-                prefab.AddComponent<SpacecraftView>();
-                StandInResources.Register(Paths.PrefabResources.GetFolderForSpacecrafts(spacecraft.Type) + name, prefab);
+                Resources.Load<GameObject>(Paths.PrefabResources.GetFolderForSpacecrafts(spacecraft.Type) + name)
+                    .AddComponent<CircleCollider2D>().isTrigger = true;
             }
 
             foreach (var weapon in GameBoot.Get<WeaponController>().GetAllWeapons().Where(w => w.Type == WeaponType.Cannon))
@@ -211,10 +208,6 @@ namespace Assembly_CSharp.Tests.InLevel
                 StandInResources.Register("Projectiles/Cannons/" + weapon.Projectile.Name, shot);
             }
 
-            var dash = StandInResources.CreatePrefab("DashingFX");
-            dash.AddComponent<TrailRenderer>().enabled = false;
-            dash.AddComponent<DashingFxView>();
-            StandInResources.Register("Misc/FX/DashingFX", dash);
         }
     }
 }
