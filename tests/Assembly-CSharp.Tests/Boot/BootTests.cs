@@ -101,9 +101,12 @@ namespace Assembly_CSharp.Tests.Boot
             {
                 language.SetLanguage(Languages.English);
                 var defaults = ResourceManager.Instance.StringResources.GetAllValues().Select(kv => kv.Key).ToList();
+                var start = MenuStringResources.GameStart;
                 foreach (var lang in language.GetSupportedLanguages())
                 {
                     language.SetLanguage(lang);
+                    // A key the locale file lacks reads in English.
+                    Assert.Equal(start, MenuStringResources.GameStart);
                     var found = ResourceManager.Instance.StringResources.GetAllValues().Select(kv => kv.Key).Union(defaults);
                     var missing = keys.Except(found).ToList();
                     Assert.True(missing.Count == 0, lang.Locale + " lacks " + string.Join(", ", missing));
