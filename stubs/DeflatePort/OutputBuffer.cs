@@ -20,12 +20,6 @@ namespace Unity.IO.Compression
             _position = 0;
         }
 
-        /// <summary>Bytes written to the array so far.</summary>
-        public int BytesWritten
-        {
-            get { return _position; }
-        }
-
         public int FreeBytes
         {
             get { return _buffer.Length - _position; }

@@ -23,11 +23,6 @@ namespace GameAnalyticsServer
         private readonly Task _loop;
         private readonly List<ReceivedRequest> _received = new List<ReceivedRequest>();
 
-        public GameAnalyticsStandIn(string gameKey, string secretKey)
-            : this(new Dictionary<string, string> { { gameKey, secretKey } })
-        {
-        }
-
         /// <summary>Serves several games at once: each game key with its own secret key.</summary>
         public GameAnalyticsStandIn(IDictionary<string, string> secretKeysByGameKey)
         {
@@ -56,27 +51,6 @@ namespace GameAnalyticsServer
         public IReadOnlyList<JsonElement> Events
         {
             get { return Received.Where(r => r.Accepted && r.Method == "events").SelectMany(r => r.Events).ToList(); }
-        }
-
-        /// <summary>Waits until at least <paramref name="count"/> requests arrived; false on timeout.</summary>
-        public bool WaitForRequests(int count, TimeSpan timeout)
-        {
-            var deadline = DateTime.UtcNow + timeout;
-            lock (_received)
-            {
-                while (_received.Count < count)
-                {
-                    var left = deadline - DateTime.UtcNow;
-                    if (left <= TimeSpan.Zero)
-                    {
-                        return false;
-                    }
-
-                    Monitor.Wait(_received, left);
-                }
-
-                return true;
-            }
         }
 
         public void Dispose()
@@ -188,7 +162,6 @@ namespace GameAnalyticsServer
             {
                 _received.Add(new ReceivedRequest(method ?? context.Request.Url.AbsolutePath, gameKey,
                     Encoding.UTF8.GetString(body), authorization, signed, status, events));
-                Monitor.PulseAll(_received);
             }
 
             var bytes = Encoding.UTF8.GetBytes(answer);

@@ -29,9 +29,9 @@ namespace GameJolt.StandIn
             }
         }
 
-        public static void SignIn(string name)
+        public static void SignIn()
         {
-            API.Core.MonoSingleton<Manager>.Instance.CurrentUser = new User(name);
+            API.Core.MonoSingleton<Manager>.Instance.CurrentUser = new User();
         }
 
         public static void SignOut()

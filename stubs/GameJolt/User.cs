@@ -4,11 +4,8 @@ namespace GameJolt.API.Objects
 {
     public class User
     {
-        internal User(string name)
+        internal User()
         {
-            Name = name;
         }
-
-        public string Name { get; private set; }
     }
 }

@@ -20,14 +20,10 @@ namespace UnityEngine
 
 		public AnimatorUpdateMode updateMode { get; set; }
 
-		/// <summary>The parameters declared on the current controller; none for a placeholder or null.</summary>
+		/// <summary>None: the stand-in has no controller assets to declare parameters.</summary>
 		public AnimatorControllerParameter[] parameters
 		{
-			get
-			{
-				var controller = runtimeAnimatorController;
-				return controller == null ? new AnimatorControllerParameter[0] : controller.CopyParameters();
-			}
+			get { return new AnimatorControllerParameter[0]; }
 		}
 
 		public static int StringToHash(string name)
@@ -50,11 +46,6 @@ namespace UnityEngine
 			_bools[StringToHash(name)] = true;
 		}
 
-		public void ResetTrigger(string name)
-		{
-			_bools[StringToHash(name)] = false;
-		}
-
 		public void SetBool(string name, bool value)
 		{
 			_bools[StringToHash(name)] = value;
@@ -69,12 +60,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value)
 		{
 			_floats[StringToHash(name)] = value;
-		}
-
-		public float GetFloat(string name)
-		{
-			float value;
-			return _floats.TryGetValue(StringToHash(name), out value) ? value : 0f;
 		}
 
 		public void SetInteger(int id, int value)
@@ -124,24 +109,8 @@ namespace UnityEngine
 
 	public class RuntimeAnimatorController : Object
 	{
-		private readonly List<AnimatorControllerParameter> _parameters = new List<AnimatorControllerParameter>();
-
 		internal RuntimeAnimatorController()
 		{
-		}
-
-		internal void DeclareParameter(string name, AnimatorControllerParameterType type)
-		{
-			_parameters.RemoveAll(p => p.name == name);
-			_parameters.Add(new AnimatorControllerParameter { name = name, type = type });
-		}
-
-		internal AnimatorControllerParameter[] CopyParameters()
-		{
-			var copy = new AnimatorControllerParameter[_parameters.Count];
-			for (var i = 0; i < copy.Length; i++)
-				copy[i] = new AnimatorControllerParameter { name = _parameters[i].name, type = _parameters[i].type };
-			return copy;
 		}
 	}
 

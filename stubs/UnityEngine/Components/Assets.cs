@@ -47,12 +47,6 @@ namespace UnityEngine
 			_floats[name] = value;
 		}
 
-		public float GetFloat(string name)
-		{
-			float value;
-			return _floats.TryGetValue(name, out value) ? value : 0f;
-		}
-
 		public void SetColor(string name, Color value)
 		{
 			_colors[name] = value;
@@ -67,12 +61,6 @@ namespace UnityEngine
 		public void SetVector(string name, Vector4 value)
 		{
 			_vectors[name] = value;
-		}
-
-		public Vector4 GetVector(string name)
-		{
-			Vector4 value;
-			return _vectors.TryGetValue(name, out value) ? value : new Vector4();
 		}
 
 		internal Material Copy()

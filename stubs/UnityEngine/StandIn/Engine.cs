@@ -68,13 +68,6 @@ namespace UnityEngine.StandIn
 			set { Messages.RethrowExceptions = value; }
 		}
 
-		// Echo Debug output to standard output (on by default).
-		public static bool EchoLog
-		{
-			get { return Debug.s_echo; }
-			set { Debug.s_echo = value; }
-		}
-
 		// Set by Application.Quit().
 		public static bool QuitRequested
 		{
@@ -87,71 +80,10 @@ namespace UnityEngine.StandIn
 			FrameLoop.Quit();
 		}
 
-		public static int FrameCount
-		{
-			get { return Time.s_frameCount; }
-		}
-
 		public static string PersistentDataPath
 		{
 			get { return Application.persistentDataPath; }
 			set { Application.s_persistentDataPath = value; }
-		}
-
-		public static int ScreenWidth
-		{
-			get { return Screen.s_width; }
-			set { Screen.s_width = value; }
-		}
-
-		public static int ScreenHeight
-		{
-			get { return Screen.s_height; }
-			set { Screen.s_height = value; }
-		}
-
-		public static string DeviceUniqueIdentifier
-		{
-			get { return SystemInfo.deviceUniqueIdentifier; }
-			set { SystemInfo.s_deviceUniqueIdentifier = value; }
-		}
-
-		public static void Seed(int seed)
-		{
-			Random.InitState(seed);
-		}
-
-		// Sends a message (Awake, OnBecameVisible, ...) to one component, under the engine's rule: the most-derived
-		// declaration of that name with these argument types. Returns whether the component had it.
-		public static bool SendMessage(Component target, string methodName, params object[] args)
-		{
-			args = args ?? Array.Empty<object>();
-			var types = new Type[args.Length];
-			for (int i = 0; i < args.Length; i++)
-				types[i] = args[i] == null ? typeof(object) : args[i].GetType();
-			return SendMessage(target, methodName, types, args);
-		}
-
-		// The same with explicit parameter types (for null arguments or base-typed parameters).
-		public static bool SendMessage(Component target, string methodName, Type[] parameterTypes, object[] args)
-		{
-			if (!Object.IsAlive(target))
-				return false;
-			return Messages.Send(target, methodName, parameterTypes, args);
-		}
-
-		// Sends a message to every script component of the GameObject; returns how many received it.
-		public static int SendMessage(GameObject target, string methodName, params object[] args)
-		{
-			if (!Object.IsAlive(target))
-				return 0;
-			int count = 0;
-			foreach (Component c in target._components.ToArray())
-			{
-				if (SendMessage(c, methodName, args))
-					count++;
-			}
-			return count;
 		}
 
 		// The scene objects that are alive, in creation order.

@@ -31,16 +31,6 @@ namespace UnityEngine.StandIn
 			return true;
 		}
 
-		public static void HoldButton(string buttonName)
-		{
-			Input.s_buttons.Add(buttonName);
-		}
-
-		public static void ReleaseButton(string buttonName)
-		{
-			Input.s_buttons.Remove(buttonName);
-		}
-
 		public static void SetAxis(string axisName, float value)
 		{
 			Input.s_axes[axisName] = value;

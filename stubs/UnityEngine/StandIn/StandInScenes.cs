@@ -21,11 +21,6 @@ namespace UnityEngine.StandIn
 			SceneRegistry.s_fallback = build;
 		}
 
-		public static bool IsRegistered(string name)
-		{
-			return name != null && SceneRegistry.s_table.ContainsKey(name);
-		}
-
 		public static string ActiveScene
 		{
 			get { return SceneRegistry.ActiveSceneName; }

@@ -56,7 +56,7 @@ namespace Assembly_CSharp.Tests.Slam
             Assert.Empty(GameJoltHost.UnlockedTrophies);
             Assert.Equal(MenuStringResources.AchievementUnlocked, Box().Title.text);
 
-            GameJoltHost.SignIn("pilot");
+            GameJoltHost.SignIn();
             Box().Message.text = "";
             reporter.ReportMilestone(kills);
             Assert.Equal(new[] { 7 }, GameJoltHost.UnlockedTrophies);
