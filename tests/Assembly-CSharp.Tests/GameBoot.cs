@@ -17,13 +17,12 @@ using PlayerHost;
 using strange.extensions.injector.impl;
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 
 namespace Assembly_CSharp.Tests
 {
     /// <summary>
     /// Starts the game on the engine stand-in as stubs/Player does: a clean engine, a new save folder, the Player's
-    /// scene table and utility prefabs, then the splash scene, whose context boots the shared bindings.
+    /// scene table, utility prefabs and clips, then the splash scene, whose context boots the shared bindings.
     /// </summary>
     public static class GameBoot
     {
@@ -58,22 +57,7 @@ namespace Assembly_CSharp.Tests
             SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory().FullName + Path.DirectorySeparatorChar;
             GameHost.Prepare(SaveFolder);
             StandInScenes.Load("SplashScreen");
-            AddMessageBox(GameObject.Find("SplashScreen").GetComponent<MainDataContext>());
             Engine.RunFrames(2);
-        }
-
-        /// <summary>
-        /// The splash scene's message box, which milestone reporters show their messages in.
-        /// </summary>
-        private static void AddMessageBox(MainDataContext context)
-        {
-            var box = new GameObject("MessageBox");
-            box.AddComponent<RectTransform>();
-            box.transform.SetParent(context.transform, false);
-            var messageBox = box.AddComponent<MessageBoxView>();
-            messageBox.Title = new GameObject("Title").AddComponent<Text>();
-            messageBox.Message = new GameObject("Message").AddComponent<Text>();
-            context.MessageBox = messageBox;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Assembly_CSharp.Tests.Analytics
 {
     public class AnalyticsTests
     {
-        private const string GameKey = "GAME_KEY_1_PLACEHOLDER";
+        private static readonly string GameKey = GameHost.AnalyticsKeys.Keys.First();
 
         [Fact]
         public void SessionMissionsSaveAndAnErrorReachTheLoopbackServerSignedForBothGameKeys()
@@ -41,7 +41,7 @@ namespace Assembly_CSharp.Tests.Analytics
             Assert.True(GameBoot.WaitFor(() => Events(server).Count(e => Text(e.Event, "message").StartsWith(error)) == 2));
             var sessions = Events(server).Where(e => Text(e.Event, "message").StartsWith(error)).Select(e => Text(e.Event, "session_id"));
             var mine = Events(server).Where(e => sessions.Contains(Text(e.Event, "session_id"))).ToList();
-            Assert.Equal(new[] { GameKey, "GAME_KEY_2_PLACEHOLDER" }, mine.Select(e => e.GameKey).Distinct().OrderBy(k => k));
+            Assert.Equal(GameHost.AnalyticsKeys.Keys.OrderBy(k => k), mine.Select(e => e.GameKey).Distinct().OrderBy(k => k));
             // Only signed requests are accepted; each game key has its own session.
             foreach (var key in mine.GroupBy(e => e.GameKey))
             {

@@ -11,6 +11,9 @@ namespace Assembly_CSharp.Tests.Audio
 {
     public class AudioServiceTests
     {
+        /// <summary>
+        /// Boots with more clips than the Player's one of each: the audio prefab loads them when it is enabled again.
+        /// </summary>
         private static AudioServiceView BootWithClips(params string[] paths)
         {
             GameBoot.Start();
@@ -18,7 +21,6 @@ namespace Assembly_CSharp.Tests.Audio
             {
                 StandInResources.Register(path, StandInResources.CreateAudioClip(path.Substring(path.LastIndexOf('/') + 1)));
             }
-            // The audio prefab loads its clips when it is enabled; at boot there were none.
             var audio = (AudioServiceView)GameBoot.Get<IAudioService>();
             audio.enabled = false;
             audio.enabled = true;
@@ -29,12 +31,9 @@ namespace Assembly_CSharp.Tests.Audio
         [Fact]
         public void MenuLevelBossAndMerchantMusicAndGameSoundsPlayOnTheServiceSources()
         {
-            var audio = BootWithClips("Audio/Backgrounds/Menus/Title", "Audio/Backgrounds/InGame/DeepSpace",
-                "Audio/Backgrounds/InGame/Hive", "Audio/Backgrounds/Bosses/HoberMallow", "Audio/Backgrounds/Bosses/Bally",
-                "Audio/Backgrounds/Merchant/Shop", "Audio/Ui/Selected", "Audio/Misc/LevelComplete/LevelComplete",
-                "Audio/Projectiles/Cannon/1", "Audio/Projectiles/Cannon/2");
+            var audio = BootWithClips("Audio/Backgrounds/InGame/Hive", "Audio/Backgrounds/Bosses/Bally", "Audio/Projectiles/Cannon/2");
             Assert.True(audio.IsUiAudioReady());
-            Assert.Equal("Title", audio._bgAudio.clip.name);
+            Assert.Equal("Menu", audio._bgAudio.clip.name);
 
             audio.PlayInGameMusic(new LevelDetails { LevelType = LevelType.Regular, SceneryType = SceneryType.Hive });
             Assert.Equal("Hive", audio._bgAudio.clip.name);
@@ -44,7 +43,7 @@ namespace Assembly_CSharp.Tests.Audio
             audio.PlayBossMusic("Bally");
             Assert.Equal("Bally", audio._bgAudio.clip.name);
             audio.PlayMerchantMusic();
-            Assert.Equal("Shop", audio._bgAudio.clip.name);
+            Assert.Equal("Merchant", audio._bgAudio.clip.name);
             Assert.True(audio._bgAudio.isPlaying && audio._bgAudio.loop);
 
             audio.PlayUiSound(UiSound.Selected);
@@ -61,8 +60,7 @@ namespace Assembly_CSharp.Tests.Audio
         [Fact]
         public void CannonClipsFollowDamageAndARepeatedUiSoundWaitsATenthOfASecond()
         {
-            var audio = BootWithClips("Audio/Backgrounds/Menus/Title", "Audio/Ui/Ok", "Audio/Ui/Selected",
-                "Audio/Projectiles/Cannon/1", "Audio/Projectiles/Cannon/2", "Audio/Projectiles/Cannon/3");
+            var audio = BootWithClips("Audio/Projectiles/Cannon/2", "Audio/Projectiles/Cannon/3");
             var weapons = GameBoot.Get<WeaponController>();
 
             foreach (var cannon in new[] { "Blaster Mk1", "Scatter Mk1", "Blaster Mk2" })

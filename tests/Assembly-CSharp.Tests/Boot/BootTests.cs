@@ -38,6 +38,8 @@ namespace Assembly_CSharp.Tests.Boot
         public void SplashSceneLoadsEveryCatalogueNameTheCodeAsksFor()
         {
             GameBoot.Start();
+            // The Player's clips and message box leave the boot nothing to complain about.
+            Assert.Empty(GameBoot.Errors);
 
             var weapons = GameBoot.Get<WeaponController>();
             var spacecrafts = GameBoot.Get<SpacecraftController>();

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Assembly_CSharp.Tests.InLevel;
+using Assembly_CSharp.Tests.Menus;
 using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels;
 using Assets.Scripts.Scenes.Components.Elements;
@@ -27,13 +27,13 @@ namespace Assembly_CSharp.Tests.Consumables
         public void Dispose()
         {
             StandInInput.ReleaseAll();
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void KillsChargeTheHudsConsumableAndItsKeyFiresTheMolesBlackHoleWhileItHasUses()
         {
-            LevelRun.ChooseShip(0, 1);
+            var map = RunStart.ChooseShip("Mole", 1);
             RegisterBlackHolePrefabs();
             // A second consumable, from the perk that grants one more.
             GameBoot.Get<PerkController>().ActivatePerk(typeof(IncreaseNumberOfConsumablesAvailablePerk));
@@ -42,7 +42,7 @@ namespace Assembly_CSharp.Tests.Consumables
             Assert.IsType<BlackHoleConsumable>(blackHole);
             Assert.Equal(2, consumables.UnlockedConsumables.Count);
 
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
+            var level = RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
             Assert.Contains("Consumables", StandInScenes.LoadedScenes);
             var hud = AddHud();
             Engine.RunFrames(2);
@@ -51,7 +51,6 @@ namespace Assembly_CSharp.Tests.Consumables
             Assert.Equal("1", hud.ConsumableCount.GetComponent<Text>().text);
 
             // Kills through the damage signal: each adds its kind's points to both consumables.
-            var level = GameObject.Find("Levels").GetComponent<LevelsContext>();
             var enemies = RunStart.Enemies(level).Take(2).ToList();
             foreach (var enemy in enemies)
             {
@@ -63,21 +62,21 @@ namespace Assembly_CSharp.Tests.Consumables
             Assert.Equal(points, consumables.UnlockedConsumables[1].CurrentPoints, 3);
 
             // The cycle key moves to the other consumable and back.
-            Press(KeyCode.Z);
+            SceneParts.Press(KeyCode.Z);
             Assert.Same(consumables.UnlockedConsumables[1], model.CurrentConsumable);
-            Press(KeyCode.Z);
+            SceneParts.Press(KeyCode.Z);
             Assert.Same(blackHole, model.CurrentConsumable);
 
-            Press(KeyCode.Space);
+            SceneParts.Press(KeyCode.Space);
             Assert.Equal(0, blackHole.ActiveCount);
             Assert.True(blackHole.IsActive);
             Assert.Single(Engine.SceneObjects, o => o.GetComponent<BlackHoleView>() != null);
-            Assert.True(LevelRun.Get<SpacecraftMapper>().Player.Spacecraft.IsInvincible);
+            Assert.True(RunStart.Get<SpacecraftMapper>().Player.Spacecraft.IsInvincible);
             // Its last use spent, the HUD moves on to the other consumable.
             Assert.Same(consumables.UnlockedConsumables[1], model.CurrentConsumable);
             // Back on the spent black hole, the key is refused and the panel turns red.
-            Press(KeyCode.Z);
-            Press(KeyCode.Space);
+            SceneParts.Press(KeyCode.Z);
+            SceneParts.Press(KeyCode.Space);
             Assert.Equal(0, blackHole.ActiveCount);
             Assert.Equal(Color.red, hud.Panel.GetComponent<Image>().color);
             Assert.Single(Engine.SceneObjects, o => o.GetComponent<BlackHoleView>() != null);
@@ -85,7 +84,7 @@ namespace Assembly_CSharp.Tests.Consumables
             Engine.RunFor(4.5f);
             Assert.False(blackHole.IsActive);
             Assert.True(blackHole.CanActivate);
-            Assert.False(LevelRun.Get<SpacecraftMapper>().Player.Spacecraft.IsInvincible);
+            Assert.False(RunStart.Get<SpacecraftMapper>().Player.Spacecraft.IsInvincible);
             Assert.Equal(1, GameBoot.Get<MetricsController>().Metrics.FeatureMetrics.ConsumableCounter.Action.Total);
         }
 
@@ -126,14 +125,6 @@ namespace Assembly_CSharp.Tests.Consumables
             return new Spacecraft { Type = type, EnemyConfiguration = new EnemyConfiguration { Model = model, SubModel = subModel } };
         }
 
-        private static void Press(KeyCode key)
-        {
-            StandInInput.Hold(key);
-            Engine.RunFrames(1);
-            StandInInput.Release(key);
-            Engine.RunFrames(1);
-        }
-
         /// <summary>
         /// The Consumables scene's HUD widget with the parts its scene gives it.
         /// </summary>
@@ -143,25 +134,18 @@ namespace Assembly_CSharp.Tests.Consumables
             hud.SetActive(false);
             hud.transform.SetParent(GameObject.Find("Consumables").transform);
             var view = hud.AddComponent<ConsumableView>();
-            view.Panel = Part(hud, "Panel");
+            view.Panel = SceneParts.Child(hud.transform, "Panel");
             view.Panel.AddComponent<Image>();
-            view.ConsumableName = Part(hud, "Name");
+            view.ConsumableName = SceneParts.Child(hud.transform, "Name");
             view.ConsumableName.AddComponent<Text>();
-            view.ConsumableCount = Part(hud, "Count");
+            view.ConsumableCount = SceneParts.Child(hud.transform, "Count");
             view.ConsumableCount.AddComponent<Text>();
-            view.Icon = Part(hud, "Icon").AddComponent<Image>();
-            view.ProgressBar = Part(hud, "ProgressBar");
-            view.IncreaseFx = Part(hud, "IncreaseFx");
+            view.Icon = SceneParts.Child(hud.transform, "Icon").AddComponent<Image>();
+            view.ProgressBar = SceneParts.Child(hud.transform, "ProgressBar");
+            view.IncreaseFx = SceneParts.Child(hud.transform, "IncreaseFx");
             view.IncreaseFx.AddComponent<Animator>();
             hud.SetActive(true);
             return view;
-        }
-
-        private static GameObject Part(GameObject parent, string name)
-        {
-            var part = new GameObject(name);
-            part.transform.SetParent(parent.transform);
-            return part;
         }
 
         private static void RegisterBlackHolePrefabs()

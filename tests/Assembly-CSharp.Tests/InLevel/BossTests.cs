@@ -1,4 +1,5 @@
 using System.Linq;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels.Models;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Ui;
@@ -19,32 +20,32 @@ namespace Assembly_CSharp.Tests.InLevel
     {
         public void Dispose()
         {
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void TheFinalBossArrivesWithItsMusicAndBarChangesStageUnderFireAndDiesOnce()
         {
-            LevelRun.ChooseShip(0, 1);
+            var map = RunStart.ChooseShip("Mole", 1);
             RegisterBally();
             StandInResources.Register("Audio/Backgrounds/Bosses/Bally", StandInResources.CreateAudioClip("Bally"));
             ((AudioServiceView)AudioServiceView.Instance).enabled = false;
             ((AudioServiceView)AudioServiceView.Instance).enabled = true;
 
-            LevelRun.Enter(level => level.IsFinalBoss);
-            var states = LevelRun.Get<LevelStateController>();
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.IsFinalBoss));
+            var states = RunStart.Get<LevelStateController>();
             Assert.Equal(LevelState.Boss, states.CurrentState);
             Assert.Equal("Bally", ((AudioServiceView)AudioServiceView.Instance)._bgAudio.clip.name);
             var bar = GameObject.Find("BossHealth").GetComponent<BossHealthView>();
             Assert.Equal("BALLY", bar.TextGo.GetComponent<Text>().text);
-            Assert.DoesNotContain(LevelRun.Get<SpacecraftMapper>().Keys, v => v is BallyView);
+            Assert.DoesNotContain(RunStart.Get<SpacecraftMapper>().Keys, v => v is BallyView);
 
             Engine.RunFor(7.1f);
-            var view = (BallyView)LevelRun.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
+            var view = (BallyView)RunStart.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
             var boss = (Bally)view.Spacecraft;
             var full = boss.Health;
             var width = bar.HealthBar.GetComponent<RectTransform>().sizeDelta.x;
-            var damage = LevelRun.Get<SpacecraftTookDamageSignal>();
+            var damage = RunStart.Get<SpacecraftTookDamageSignal>();
             damage.Dispatch(new DamageInfo { Target = boss, Damage = full * 0.35f });
             Assert.Equal(1, boss.CurrentStage);
             Assert.True(view.GetComponent<Animator>().GetBool("Stage2"));
@@ -63,15 +64,15 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void ABossWithoutItsOwnMusicGetsTheDefaultAndPassesOneStagePerHitUntilItsLastStageBlinks()
         {
-            LevelRun.ChooseShip(0, 1);
+            var map = RunStart.ChooseShip("Mole", 1);
             RegisterBally();
-            LevelRun.Enter(level => level.IsFinalBoss);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.IsFinalBoss));
             Assert.Equal("HoberMallow", ((AudioServiceView)AudioServiceView.Instance)._bgAudio.clip.name);
             Engine.RunFor(7.1f);
-            var view = (BallyView)LevelRun.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
+            var view = (BallyView)RunStart.Get<SpacecraftMapper>().Keys.Single(v => v is BallyView);
             var boss = (Bally)view.Spacecraft;
             var animator = view.GetComponent<Animator>();
-            var damage = LevelRun.Get<SpacecraftTookDamageSignal>();
+            var damage = RunStart.Get<SpacecraftTookDamageSignal>();
 
             damage.Dispatch(new DamageInfo { Target = boss, Damage = boss.Health - boss.HealthStages[1] + 1f });
             Assert.Equal(1, boss.CurrentStage);

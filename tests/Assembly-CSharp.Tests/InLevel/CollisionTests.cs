@@ -1,4 +1,5 @@
 using System.Linq;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Levels;
@@ -13,7 +14,7 @@ namespace Assembly_CSharp.Tests.InLevel
         public void Dispose()
         {
             StandInInput.ReleaseAll();
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         /// <summary>
@@ -22,9 +23,9 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void ShotsDamageWhomTheyHitKillEnemiesAndKillThePlayerWhoseOwnShotsPassThrough()
         {
-            LevelRun.ChooseShip(0, 1);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var mapper = LevelRun.Get<SpacecraftMapper>();
+            var map = RunStart.ChooseShip("Mole", 1);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var mapper = RunStart.Get<SpacecraftMapper>();
             var player = mapper.Player;
             var enemyView = mapper.Keys.First(v => v != player);
             var enemy = enemyView.Spacecraft;
@@ -41,7 +42,7 @@ namespace Assembly_CSharp.Tests.InLevel
             Engine.RunFrames(1);
             Assert.True(shot == null);
 
-            var waves = LevelRun.Get<WaveController>();
+            var waves = RunStart.Get<WaveController>();
             for (var i = 0; i < 1000 && waves.SpacecraftIsAlive(enemy); i++)
             {
                 Engine.RunFrames(1);
@@ -52,12 +53,12 @@ namespace Assembly_CSharp.Tests.InLevel
             Assert.True(enemyView.GetComponent<Animator>().GetBool("isDead"));
             StandInInput.Release(KeyCode.X);
 
-            var states = LevelRun.Get<LevelStateController>();
+            var states = RunStart.Get<LevelStateController>();
             var hits = 0;
             for (var i = 0; i < 100 && player.Spacecraft.Health > 0; i++)
             {
-                Assert.True(Engine.RunUntil(() => EnemyShot() != null, 600));
-                StandInPhysics.TriggerEnter(player.GetComponent<CircleCollider2D>(), EnemyShot());
+                Assert.True(Engine.RunUntil(() => RunStart.EnemyShot() != null, 600));
+                StandInPhysics.TriggerEnter(player.GetComponent<CircleCollider2D>(), RunStart.EnemyShot());
                 Assert.True(player.Spacecraft.Health < 60f);
                 Engine.RunFrames(1);
                 hits++;
@@ -71,9 +72,9 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void RammingHurtsBothShipsOnceStayingInsideHurtsOverTimeAndContactsWithoutAViewAreOnlyReported()
         {
-            LevelRun.ChooseShip(0, 1);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var mapper = LevelRun.Get<SpacecraftMapper>();
+            var map = RunStart.ChooseShip("Mole", 1);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var mapper = RunStart.Get<SpacecraftMapper>();
             var player = mapper.Player;
             Assert.True(Engine.RunUntil(() => mapper.Count > 2, 600));
             var enemies = mapper.Keys.Where(v => v != player).Take(2).ToList();
@@ -101,12 +102,6 @@ namespace Assembly_CSharp.Tests.InLevel
             StandInPhysics.TriggerEnter(playerCollider, wall);
             Assert.Contains("The handled collision didn't find a parent with a View component.", GameBoot.Errors);
             Assert.Equal(42f, player.Spacecraft.Health, 1);
-        }
-
-        private static Collider2D EnemyShot()
-        {
-            var shot = Engine.SceneObjects.LastOrDefault(o => o.tag == "Enemy" && o.activeInHierarchy && o.GetComponent<BoxCollider2D>() != null);
-            return shot == null ? null : shot.GetComponent<Collider2D>();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Levels;
@@ -13,21 +14,21 @@ namespace Assembly_CSharp.Tests.InLevel
     {
         public void Dispose()
         {
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void ClearingEveryWaveOfFormationsCompletesTheLevelOnceAndOpensTheLevelEnd()
         {
-            LevelRun.ChooseShip(1, 1, 3);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var states = LevelRun.Get<LevelStateController>();
-            var waves = LevelRun.Get<WaveController>();
+            var map = RunStart.ChooseShip("Lotus", 1, 3);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var states = RunStart.Get<LevelStateController>();
+            var waves = RunStart.Get<WaveController>();
             var seen = new List<LevelState> { states.CurrentState };
             states.PropertyChanged += (s, e) => seen.Add(states.CurrentState);
             Assert.Equal(LevelState.Wave, states.CurrentState);
             Assert.True(waves.WaveConfiguration.Waves.Count > 1);
-            Assert.Contains(LevelRun.Get<SpacecraftMapper>().Values, ship => ship.Name != "Lotus");
+            Assert.Contains(RunStart.Get<SpacecraftMapper>().Values, ship => ship.Name != "Lotus");
 
             var launched = 1;
             waves.WaveLaunched += wave => launched++;
@@ -58,10 +59,10 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void TheNextWaveComesOnlyOnceTheLastShipOfTheCurrentOneIsGoneAndShipsEndedByTheGameAreNoKills()
         {
-            LevelRun.ChooseShip(1, 1, 3);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var states = LevelRun.Get<LevelStateController>();
-            var waves = LevelRun.Get<WaveController>();
+            var map = RunStart.ChooseShip("Lotus", 1, 3);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var states = RunStart.Get<LevelStateController>();
+            var waves = RunStart.Get<WaveController>();
             Engine.RunFor(3f);
             var first = waves.GetCurrentSpacecrafts().ToList();
             Assert.True(first.Count > 1);

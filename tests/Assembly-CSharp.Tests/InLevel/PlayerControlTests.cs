@@ -1,4 +1,5 @@
 using System.Linq;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Slam;
@@ -13,17 +14,17 @@ namespace Assembly_CSharp.Tests.InLevel
         public void Dispose()
         {
             StandInInput.ReleaseAll();
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void ArrowsMoveTheShipFireSlowsItAndDashSpeedsItUpOnItsOwnLayerOnce()
         {
-            LevelRun.ChooseShip(0, 1, 2);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var player = LevelRun.Player;
+            var map = RunStart.ChooseShip("Mole", 1, 2);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var player = RunStart.Player;
             var body = player.GetComponent<Rigidbody2D>();
-            var pilot = LevelRun.Get<PlayerController>();
+            var pilot = RunStart.Get<PlayerController>();
             var startX = player.transform.position.x;
 
             StandInInput.Hold(KeyCode.RightArrow);
@@ -63,9 +64,9 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void HeldFireKeepsTheWeaponsRateAndAfterAQuitTheShipAnswersNoKey()
         {
-            LevelRun.ChooseShip(0, 1);
-            LevelRun.Enter(level => level.LevelType == LevelType.Regular);
-            var player = LevelRun.Player;
+            var map = RunStart.ChooseShip("Mole", 1);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
+            var player = RunStart.Player;
             var body = player.GetComponent<Rigidbody2D>();
 
             StandInInput.Hold(KeyCode.X);
@@ -74,7 +75,7 @@ namespace Assembly_CSharp.Tests.InLevel
             Engine.RunFrames(1);
             Assert.InRange(Shots(), 2, 3);
 
-            var states = LevelRun.Get<LevelStateController>();
+            var states = RunStart.Get<LevelStateController>();
             states.PlayerQuit(RunEndedReason.Quit);
             Assert.Equal(LevelState.End, states.CurrentState);
             Assert.Null(GameBoot.Get<LevelController>().Map);

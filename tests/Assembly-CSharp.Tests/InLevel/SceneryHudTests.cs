@@ -1,4 +1,5 @@
 using System.Linq;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels.Models;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Views;
@@ -17,20 +18,23 @@ namespace Assembly_CSharp.Tests.InLevel
     {
         public void Dispose()
         {
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void TheLevelScrollsItsSceneryShowsThePlayersHealthAndExplodesShotsThatHit()
         {
-            LevelRun.ChooseShip(0, 1);
+            var map = RunStart.ChooseShip("Mole", 1);
             foreach (var type in ProjectileExplosionControllerView.TypeOfExplosions)
             {
                 var explosion = StandInResources.CreatePrefab(type);
                 explosion.AddComponent<ProjectileExplosionControllerView>();
                 StandInResources.Register("Explosions/" + type, explosion);
             }
-            var root = LevelRun.Enter(level => level.LevelType == LevelType.Regular);
+            // A deep space level, whose scenery keeps two or three props on screen.
+            var node = map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular);
+            node.Item.SceneryType = SceneryType.DeepSpace;
+            var root = RunStart.EnterLevel(map, node);
 
             var sceneries = root.transform.Find("Sceneries");
             var layers = sceneries.GetComponentsInChildren<BackgroundLayerView>().Select(v => v.transform).ToList();
@@ -48,10 +52,9 @@ namespace Assembly_CSharp.Tests.InLevel
             Assert.Equal(60f, bar.sizeDelta.x);
             Assert.Equal(70f, health.Find("Container").GetComponent<RectTransform>().sizeDelta.x);
 
-            var player = LevelRun.Get<SpacecraftMapper>().Player;
-            Assert.True(Engine.RunUntil(() => EnemyShot() != null, 600));
-            var shot = EnemyShot();
-            StandInPhysics.TriggerEnter(player.GetComponent<CircleCollider2D>(), shot.GetComponent<Collider2D>());
+            var player = RunStart.Get<SpacecraftMapper>().Player;
+            Assert.True(Engine.RunUntil(() => RunStart.EnemyShot() != null, 600));
+            StandInPhysics.TriggerEnter(player.GetComponent<CircleCollider2D>(), RunStart.EnemyShot());
             Assert.True(player.Spacecraft.Health < 60f);
             Assert.Equal(player.Spacecraft.Health, bar.sizeDelta.x, 3);
             Assert.True(health.GetComponent<HealthBarDamageTakenBehaviour>().enabled);
@@ -64,17 +67,17 @@ namespace Assembly_CSharp.Tests.InLevel
         [Fact]
         public void ThePlayersBarWarnsBelowAFifthOfItsHealthAndShowsHealingUntilItFades()
         {
-            LevelRun.ChooseShip(0, 1);
-            var root = LevelRun.Enter(level => level.LevelType == LevelType.Regular);
+            var map = RunStart.ChooseShip("Mole", 1);
+            var root = RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
             var health = root.transform.Find("HUD/Health");
             var bar = health.Find("Bar");
             var lowHealth = health.Find("Container").GetComponent<HealthBarLowHealthBehaviour>();
             var healing = bar.GetComponent<HealthBarHealingBehaviour>();
-            var player = LevelRun.Get<SpacecraftMapper>().Player.Spacecraft;
+            var player = RunStart.Get<SpacecraftMapper>().Player.Spacecraft;
 
-            LevelRun.Get<SpacecraftTookDamageSignal>().Dispatch(new DamageInfo { Target = player, Damage = 47f });
+            RunStart.Get<SpacecraftTookDamageSignal>().Dispatch(new DamageInfo { Target = player, Damage = 47f });
             Assert.False(lowHealth.enabled);
-            LevelRun.Get<SpacecraftTookDamageSignal>().Dispatch(new DamageInfo { Target = player, Damage = 2f });
+            RunStart.Get<SpacecraftTookDamageSignal>().Dispatch(new DamageInfo { Target = player, Damage = 2f });
             Assert.True(lowHealth.enabled);
             Assert.Equal(11f, bar.GetComponent<RectTransform>().sizeDelta.x, 3);
             Assert.False(healing.enabled);
@@ -85,11 +88,6 @@ namespace Assembly_CSharp.Tests.InLevel
             Assert.False(lowHealth.enabled);
             Engine.RunFor(1.1f);
             Assert.False(healing.enabled);
-        }
-
-        private static GameObject EnemyShot()
-        {
-            return Engine.SceneObjects.LastOrDefault(o => o.tag == "Enemy" && o.activeInHierarchy && o.GetComponent<BoxCollider2D>() != null);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Text.Json;
 using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.System.Input;
 using Assets.Scripts.System.Services;
+using Assembly_CSharp.Tests.Menus;
 using PlayerHost;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -17,11 +18,7 @@ namespace Assembly_CSharp.Tests.Input
         private static IInputManager Boot()
         {
             GameBoot.Start();
-            // The splash scene's event system carries the input module and the controller broker.
-            var eventSystem = new GameObject("EventSystem");
-            eventSystem.AddComponent<EventSystem>();
-            eventSystem.AddComponent<InputController>();
-            eventSystem.AddComponent<GameControllerInterfaceBroker>();
+            SceneParts.AddInput();
             Engine.Step();
             return GameBoot.Get<IInputManager>();
         }

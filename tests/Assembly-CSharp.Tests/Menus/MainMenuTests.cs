@@ -1,4 +1,3 @@
-using System.Reflection;
 using Assets.Scripts.Scenes.MainMenu.Views;
 using Assets.Scripts.System;
 using Assets.Scripts.System.Controllers;
@@ -15,11 +14,10 @@ namespace Assembly_CSharp.Tests.Menus
     public class MainMenuTests
     {
         /// <summary>
-        /// The main menu scene's view as the scene lays it out, on a fresh process (the language prompt not yet shown).
+        /// The main menu scene's view as the scene lays it out.
         /// </summary>
         internal static MainMenuView OpenMainMenu()
         {
-            typeof(MainMenuView).GetField("_showedLang", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             GameBoot.Load("MainMenu");
             var view = SceneParts.AddView<MainMenuView>(Layout);
             Engine.RunFrames(2);
@@ -49,7 +47,6 @@ namespace Assembly_CSharp.Tests.Menus
         {
             GameBoot.Start();
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             var menu = OpenMainMenu();
 
             Assert.Equal(MenuStringResources.GameStart, menu.StartButton.GetComponentInChildren<Text>().text);
@@ -85,7 +82,6 @@ namespace Assembly_CSharp.Tests.Menus
         {
             GameBoot.Start();
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             OpenMainMenu();
             Assert.Contains("LangSelPop", StandInScenes.LoadedScenes);
             UnitySceneNavigationService.UnloadScene(GameScenes.LangSelPop);
@@ -100,7 +96,6 @@ namespace Assembly_CSharp.Tests.Menus
             GameBoot.Get<MetricsController>().Save();
             GameBoot.Start(GameBoot.SaveFolder);
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             OpenMainMenu();
             Assert.DoesNotContain("LangSelPop", StandInScenes.LoadedScenes);
             Assert.Empty(GameBoot.Errors);

@@ -1,5 +1,6 @@
 using System.Linq;
 using Assembly_CSharp.Tests.Options;
+using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels;
 using Assets.Scripts.Scenes.Options.Controls;
 using Assets.Scripts.Scenes.PauseMenu.Views;
@@ -21,28 +22,15 @@ namespace Assembly_CSharp.Tests.Menus
     {
         /// <summary>
         /// A run's first level: a ship chosen on the selection screen, the map's first node picked, and the
-        /// Levels scene with its HUD canvas and the pause key's watcher.
+        /// Levels scene with the pause key's watcher.
         /// </summary>
         private static LevelStateController EnterFirstLevel()
         {
-            GameBoot.Load("Nightmare");
-            var selection = GameBoot.Get<SelectionViewModel>();
-            selection.Initialize();
-            selection.SpacecraftSelected(selection.AvailableSpacecrafts.First(s => !s.NotPlayable));
-            selection.SelectedSlot = selection.WeaponSlots.First();
-            selection.InstallWeapon(selection.AvailableWeapons[1]);
-            selection.SelectionComplete();
-            var levels = GameBoot.Get<LevelController>();
-            levels.GenerateGraph();
-            // What the map's node choice does for a level node.
-            levels.GenerateLevel(levels.Map.FirstPoint);
-            UnitySceneNavigationService.NavigateToScene(GameScenes.Levels);
-            Engine.Step();
-            SceneParts.Child(GameObject.Find("Levels").transform, "HUD").AddComponent<Canvas>();
-            Engine.RunFrames(10);
+            var map = RunStart.ChooseShip("Mole", 1);
+            RunStart.EnterLevel(map, map.LevelController.Map.FirstPoint);
             SceneParts.AddView<LevelManagerView>(scene: "Levels");
             Engine.RunFrames(2);
-            return GameObject.Find("Levels").GetComponent<LevelsContext>().InjectionBinder.GetInstance<LevelStateController>();
+            return RunStart.Get<LevelStateController>();
         }
 
         /// <summary>
@@ -74,10 +62,6 @@ namespace Assembly_CSharp.Tests.Menus
         [Fact]
         public void PauseKeyStopsTheLevelAndThePauseMenuResumesOpensOptionsOrQuitsTheRun()
         {
-            GameBoot.Start();
-            SceneParts.AddInput();
-            SceneParts.AddAudio();
-            SceneParts.AddShipPrefabs();
             var level = EnterFirstLevel();
             Assert.Equal(LevelState.Wave, level.CurrentState);
 

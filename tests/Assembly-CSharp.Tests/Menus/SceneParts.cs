@@ -1,17 +1,15 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Assets.Scripts.IOToolkit.Contexts;
 using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.Scenes.Levels.Views.FX;
+using Assets.Scripts.Scenes.Levels.Views.Weapons;
 using Assets.Scripts.System;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Input;
 using Assets.Scripts.System.Services;
-using Assets.Scripts.Unity.Services;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
@@ -20,22 +18,17 @@ using UnityEngine.UI;
 namespace Assembly_CSharp.Tests.Menus
 {
     /// <summary>
-    /// What the game's scenes, prefabs and clips carry and the build does not write: the splash scene's input rig,
-    /// the sounds, the ship prefabs, and the views of a loaded scene.
+    /// What the game's scenes and prefabs carry and the build does not write: the splash scene's input rig, the ship
+    /// prefabs, and the views of a loaded scene.
     /// </summary>
     internal static class SceneParts
     {
         /// <summary>
-        /// Event system with the game's input module, controller broker and back-button manager, kept for the run.
+        /// The splash scene's event system with the game's input module, controller broker and back-button manager,
+        /// kept for the run.
         /// </summary>
         public static void AddInput()
         {
-            // As in a new process: no input module yet, and only this boot's remapper listens for the input interface.
-            var changed = typeof(InputController).GetField("ActiveInterfaceChanged", BindingFlags.NonPublic | BindingFlags.Static);
-            var remap = GameBoot.Get<InputRemapController>();
-            var listeners = ((Action)changed.GetValue(null))?.GetInvocationList().Where(d => d.Target == remap).ToArray();
-            changed.SetValue(null, listeners == null ? null : Delegate.Combine(listeners));
-            typeof(InputController).GetField("Self", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             var input = new GameObject("Input");
             UnityEngine.Object.DontDestroyOnLoad(input);
             input.AddComponent<EventSystem>();
@@ -45,30 +38,8 @@ namespace Assembly_CSharp.Tests.Menus
         }
 
         /// <summary>
-        /// One clip for each sound the menus and a level play; the audio service loads them when it is enabled again.
-        /// </summary>
-        public static AudioServiceView AddAudio()
-        {
-            var clips = new List<string> { "Backgrounds/Menus/Menu", "Backgrounds/InGame/DeepSpace", "Backgrounds/Bosses/HoberMallow", "Backgrounds/Merchant/Merchant" };
-            clips.AddRange(Enum.GetNames(typeof(UiSound)).Select(n => "Ui/" + n));
-            clips.AddRange(Enum.GetNames(typeof(MiscSound)).Select(n => "Misc/" + n + "/" + n));
-            clips.AddRange(Enum.GetNames(typeof(ExplosionType)).Select(n => "Explosions/" + n + "/1"));
-            clips.AddRange(Enum.GetNames(typeof(WeaponType)).Concat(new[] { "Flame", "Vomit", "Nitro" }).Select(n => "Projectiles/" + n + "/1"));
-            clips.AddRange(Enum.GetNames(typeof(SpacecraftType)).Select(n => "Player/Hit/" + n + "_1"));
-            foreach (var clip in clips)
-            {
-                StandInResources.Register("Audio/" + clip, StandInResources.CreateAudioClip(clip.Substring(clip.LastIndexOf('/') + 1)));
-            }
-            var audio = (AudioServiceView)GameBoot.Get<IAudioService>();
-            audio.enabled = false;
-            audio.enabled = true;
-            // Only the boot's complaint about the clips that were missing then.
-            GameBoot.Errors.Clear();
-            return audio;
-        }
-
-        /// <summary>
-        /// The ship prefabs a level spawns and the dash trail the player carries.
+        /// The ship prefabs a level spawns, with the trigger their contacts are reported through, the dash trail the
+        /// player carries and the cannons' projectiles.
         /// </summary>
         public static void AddShipPrefabs()
         {
@@ -78,6 +49,7 @@ namespace Assembly_CSharp.Tests.Menus
                 var ship = StandInResources.CreatePrefab(name);
                 ship.AddComponent<Rigidbody2D>();
                 ship.AddComponent<PolygonCollider2D>();
+                ship.AddComponent<CircleCollider2D>().isTrigger = true;
                 ship.AddComponent<SpriteRenderer>();
                 ship.AddComponent<Animator>();
                 ship.AddComponent<SpacecraftView>();
@@ -87,6 +59,16 @@ namespace Assembly_CSharp.Tests.Menus
             dash.AddComponent<TrailRenderer>().enabled = false;
             dash.AddComponent<DashingFxView>();
             StandInResources.Register("Misc/FX/DashingFX", dash);
+
+            foreach (var weapon in GameBoot.Get<WeaponController>().GetAllWeapons().Where(w => w.Type == WeaponType.Cannon))
+            {
+                var shot = StandInResources.CreatePrefab(weapon.Projectile.Name);
+                shot.AddComponent<Rigidbody2D>();
+                shot.AddComponent<BoxCollider2D>().isTrigger = true;
+                shot.AddComponent<SpriteRenderer>();
+                shot.AddComponent<CannonView>();
+                StandInResources.Register("Projectiles/Cannons/" + weapon.Projectile.Name, shot);
+            }
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ namespace Assembly_CSharp.Tests.Menus
         {
             GameBoot.Start();
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             var menu = MainMenuTests.OpenMainMenu();
             UnitySceneNavigationService.UnloadScene(GameScenes.LangSelPop);
             Engine.RunFrames(2);

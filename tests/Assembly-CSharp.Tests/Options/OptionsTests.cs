@@ -102,7 +102,6 @@ namespace Assembly_CSharp.Tests.Options
         {
             GameBoot.Start();
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             try
             {
                 var menu = MainMenuTests.OpenMainMenu();

@@ -20,19 +20,14 @@ namespace Assembly_CSharp.Tests.Perks
     {
         public void Dispose()
         {
-            LevelRun.Leave();
+            RunStart.Leave();
         }
 
         [Fact]
         public void AClearedLevelOffersThreeRunPerksAndThePickedOneJoinsTheRunBackOnTheMap()
         {
-            LevelRun.ChooseShip(0, 1);
-            GameBoot.Load("Nightmare");
-            var map = GameBoot.Get<LevelManagerViewModel>();
-            map.Initialize();
-            var node = map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular);
-            map.StartLevel(node);
-            Engine.RunFrames(2);
+            var map = RunStart.ChooseShip("Mole", 1);
+            RunStart.EnterLevel(map, map.LevelController.Map.First(p => p.Item.LevelType == LevelType.Regular));
 
             ClearLevel();
             Assert.Contains("LevelEnd", StandInScenes.LoadedScenes);
@@ -57,18 +52,14 @@ namespace Assembly_CSharp.Tests.Perks
         [Fact]
         public void AGoldShipLeavingAShipUnlockLevelIsOfferedTheFourFactoryBoostsAndTheSameBoostPickedAgainStacks()
         {
-            LevelRun.ChooseShip(0, 1);
-            GameBoot.Load("Nightmare");
-            var map = GameBoot.Get<LevelManagerViewModel>();
-            map.Initialize();
+            var map = RunStart.ChooseShip("Mole", 1);
             var unlock = map.LevelController.Map.First(p => p.Item.IsShipUnlock);
             var perks = GameBoot.Get<PerkController>();
             var ram = GameBoot.Get<PerkContainer>().GetMerchantRamIncrement;
 
             for (var time = 1; time <= 2; time++)
             {
-                map.StartLevel(unlock);
-                Engine.RunFrames(2);
+                RunStart.EnterLevel(map, unlock);
                 // What the factory component does when the player's own ship is the one to unlock.
                 GameBoot.Get<PlayerController>().SetGoldSpacecraft();
                 GameBoot.Get<LevelEndViewModel>().LevelEnded();
@@ -133,8 +124,8 @@ namespace Assembly_CSharp.Tests.Perks
         private static void ClearLevel()
         {
             var level = GameObject.Find("Levels").GetComponent<LevelsContext>();
-            var states = LevelRun.Get<LevelStateController>();
-            var waves = LevelRun.Get<WaveController>();
+            var states = RunStart.Get<LevelStateController>();
+            var waves = RunStart.Get<WaveController>();
             Assert.True(Engine.RunUntil(() =>
             {
                 foreach (var enemy in waves.GetCurrentSpacecrafts().ToList())

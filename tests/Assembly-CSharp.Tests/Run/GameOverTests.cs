@@ -15,9 +15,7 @@ namespace Assembly_CSharp.Tests.Run
         [Fact]
         public void DeathShowsGameOverWhoseKillLogGetsTheKillsAndRetryStartsANewRun()
         {
-            var map = RunStart.OpenMap();
-            RunStart.AddLevelParts();
-            RunStart.Confirm(RunStart.Choose("Mole", 1));
+            var map = RunStart.ChooseShip("Mole", 1);
             var firstMap = map.LevelController.Map;
             var level = RunStart.EnterLevel(map, map.LevelController.GraphGenerator.MlStart);
             var killed = new[] { RunStart.Enemies(level).First() }.ToList();
@@ -58,9 +56,7 @@ namespace Assembly_CSharp.Tests.Run
         [Fact]
         public void ClearingTheFinalBossShowsTheShipsEndingWhoseMainMenuEndsTheRunAsCompleted()
         {
-            var map = RunStart.OpenMap();
-            RunStart.AddLevelParts();
-            RunStart.Confirm(RunStart.Choose("Lotus", 1));
+            var map = RunStart.ChooseShip("Lotus", 1);
             var ending = StandInResources.CreateSprite("lotus", new Vector2(640, 360));
             StandInResources.Register("Sprites/UI/Ending/lotus", ending);
 

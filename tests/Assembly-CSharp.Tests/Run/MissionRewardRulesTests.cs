@@ -30,7 +30,6 @@ namespace Assembly_CSharp.Tests.Run
         public void WithoutCompletedMissionsTheEndScreenComesAtOnceAndResumingRewardsWithoutOneFails()
         {
             RunStart.OpenMap();
-            RunStart.AddClips();
             var levelEnd = GameBoot.Get<LevelEndViewModel>();
             levelEnd.RunCompleted();
             Engine.RunFrames(1);

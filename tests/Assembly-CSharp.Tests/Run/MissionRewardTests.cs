@@ -15,7 +15,6 @@ namespace Assembly_CSharp.Tests.Run
         public void CompletedMissionsAreRewardedWithCartridgesBeforeTheGameOver()
         {
             RunStart.OpenMap();
-            RunStart.AddClips();
             RunStart.Confirm(RunStart.Choose("Mole", 1));
             var missions = GameBoot.Get<MissionController>();
             var done = missions.CurrentMissions.Where(m => m.MissionType != MissionType.Silver).ToList();

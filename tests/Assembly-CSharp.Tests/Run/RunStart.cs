@@ -1,23 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.IOToolkit.Input;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.Scenes.Components.Ui.Model.Graphs;
 using Assets.Scripts.Scenes.Levels;
+using Assets.Scripts.Scenes.Levels.Models;
+using Assets.Scripts.Scenes.Levels.Models.Sceneries;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Ui;
 using Assets.Scripts.Scenes.Levels.Views;
-using Assets.Scripts.Scenes.Levels.Views.FX;
-using Assets.Scripts.System;
+using Assets.Scripts.System.Behaviours.UI;
 using Assets.Scripts.System.Controllers;
-using Assets.Scripts.System.Input;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Models.Spacecraft;
-using Assets.Scripts.System.Services;
 using Assets.Scripts.System.ViewModels;
-using Assets.Scripts.Unity.Services;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
@@ -27,10 +24,10 @@ using UnityEngine.UI;
 namespace Assembly_CSharp.Tests.Run
 {
     /// <summary>
-    /// The start of a run as a player takes it: boot, the run map scene, then the selection screen it opens.
-    /// Plays the map scene's part (LevelGenerationView.Start, the background rings' prefab) and the
-    /// selection pages' part (GameSetupController, SetupConfirmationDataTemplate); for a level, the splash
-    /// scene's input rig, the audio clips, the ship and HUD prefabs and the Levels scene's HUD canvas.
+    /// A run as a player takes it: boot, the run map scene, the selection screen it opens, then a node of the map
+    /// and its Levels scene. Plays the map scene's part (LevelGenerationView.Start, the background rings' prefab),
+    /// the selection pages' part (GameSetupController, SetupConfirmationDataTemplate) and, for a level, the splash
+    /// scene's input rig, the ship, HUD and scenery prefabs and the Levels scene's own objects.
     /// </summary>
     internal static class RunStart
     {
@@ -42,7 +39,6 @@ namespace Assembly_CSharp.Tests.Run
             return ShowMap();
         }
 
-
         /// <summary>
         /// What LevelGenerationView.Start does: the view model's start, the background's sceneries, the names.
         /// </summary>
@@ -51,7 +47,12 @@ namespace Assembly_CSharp.Tests.Run
             var map = GameBoot.Get<LevelManagerViewModel>();
             map.Initialize();
             var circle = StandInResources.CreatePrefab("GraphBgCircle");
-            circle.AddComponent<GraphCircleBackgroundView>();
+            var ring = circle.AddComponent<GraphCircleBackgroundView>();
+            ring.MainTransform = circle.AddComponent<RectTransform>();
+            circle.AddComponent<Image>();
+            var tiles = StandInResources.CreatePrefabChild(circle, "Scenery");
+            ring.ChildTransform = tiles.AddComponent<RectTransform>();
+            ring.Scenery = tiles.AddComponent<Image>();
             var background = new GameObject("Background").AddComponent<GraphBackgroundController>();
             background.transform.SetParent(GameObject.Find("Nightmare").transform);
             background.GraphBgCircle = circle;
@@ -62,7 +63,8 @@ namespace Assembly_CSharp.Tests.Run
         }
 
         /// <summary>
-        /// The selection pages: the ship by name, then one offered weapon (index into the offer) per slot.
+        /// The selection pages: the ship by name, then one offered weapon (index into the offer, 0 being the empty
+        /// slot) per slot.
         /// </summary>
         public static SelectionViewModel Choose(string ship, params int[] weapons)
         {
@@ -89,38 +91,24 @@ namespace Assembly_CSharp.Tests.Run
         }
 
         /// <summary>
-        /// One clip for each sound the game plays, then the audio object enabled again so the service loads them.
+        /// A new run on the map with the ship and weapons chosen and what a level needs laid out.
         /// </summary>
-        public static void AddClips()
+        public static LevelManagerViewModel ChooseShip(string ship, params int[] weapons)
         {
-            var clips = new List<string> { "Backgrounds/Menus/Menu", "Backgrounds/InGame/DeepSpace", "Backgrounds/Bosses/HoberMallow", "Backgrounds/Merchant/Merchant" };
-            clips.AddRange(Enum.GetNames(typeof(MiscSound)).Select(n => "Misc/" + n + "/" + n));
-            clips.AddRange(Enum.GetNames(typeof(ExplosionType)).Select(n => "Explosions/" + n + "/1"));
-            clips.AddRange(Enum.GetNames(typeof(WeaponType)).Concat(new[] { "Flame", "Vomit", "Nitro" }).Select(n => "Projectiles/" + n + "/1"));
-            clips.AddRange(Enum.GetNames(typeof(SpacecraftType)).Select(n => "Player/Hit/" + n + "_1"));
-            clips.AddRange(Enum.GetNames(typeof(UiSound)).Select(n => "Ui/" + n));
-            foreach (var clip in clips)
-            {
-                StandInResources.Register("Audio/" + clip, StandInResources.CreateAudioClip(clip.Substring(clip.LastIndexOf('/') + 1)));
-            }
-            var audio = (AudioServiceView)GameBoot.Get<IAudioService>();
-            audio.enabled = false;
-            audio.enabled = true;
+            var map = OpenMap();
+            AddLevelParts();
+            Confirm(Choose(ship, weapons));
+            return map;
         }
 
         /// <summary>
-        /// What a level needs from the build's prefabs, clips and the splash scene's input rig.
+        /// What a level needs from the build's prefabs and the splash scene's input rig: the ships and their
+        /// projectiles, the HUD's factory and boss bars, each scenery's background layer and props, and the ship-unlock
+        /// foregrounds.
         /// </summary>
         public static void AddLevelParts()
         {
-            var input = new GameObject("Input");
-            UnityEngine.Object.DontDestroyOnLoad(input);
-            input.AddComponent<EventSystem>();
-            input.AddComponent<InputController>();
-            input.AddComponent<GameControllerInterfaceBroker>();
-
-            AddClips();
-
+            SceneParts.AddInput();
             SceneParts.AddShipPrefabs();
 
             var bar = StandInResources.CreatePrefab("SpacecraftFactoryHealth");
@@ -134,10 +122,48 @@ namespace Assembly_CSharp.Tests.Run
             view.KillCountGo = StandInResources.CreatePrefabChild(bar, "Kills");
             view.KillCountGo.AddComponent<Text>();
             StandInResources.Register("Ui/Components/SpacecraftFactoryHealth", bar);
+
+            var boss = StandInResources.CreatePrefab("BossHealth");
+            boss.AddComponent<Animator>();
+            var bossBar = StandInResources.CreatePrefabChild(boss, "Bar");
+            bossBar.AddComponent<RectTransform>().sizeDelta = new Vector2(400f, 20f);
+            var bossView = boss.AddComponent<BossHealthView>();
+            bossView.HealthBar = bossBar;
+            bossView.TextGo = StandInResources.CreatePrefabChild(boss, "Name");
+            bossView.TextGo.AddComponent<Text>();
+            bossView.Icon_Left = StandInResources.CreatePrefabChild(boss, "Left");
+            bossView.Icon_Right = StandInResources.CreatePrefabChild(boss, "Right");
+            StandInResources.Register("Ui/Components/BossHealth", boss);
+
+            foreach (var type in typeof(Scenery).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Scenery))))
+            {
+                var scenery = (Scenery)Activator.CreateInstance(type);
+                StandInResources.Register(scenery.BackgroundsPath + "Stars", Layer("Stars"));
+                for (var i = 1; i <= scenery.MaxComponentsOnScreen && scenery.ComponentsPath != null; i++)
+                {
+                    var prop = StandInResources.CreatePrefab("Planet" + i);
+                    prop.AddComponent<SpriteRenderer>().sprite = StandInResources.CreateSprite("Planet" + i, new Vector2(2f, 2f));
+                    prop.AddComponent<BackgroundComponentView>().Speed = 3f;
+                    StandInResources.Register(scenery.ComponentsPath + "Planet" + i, prop);
+                }
+            }
+            // The foreground a ship-unlock level adds for the ship it unlocks.
+            foreach (var ship in GameBoot.Get<SpacecraftController>().GetPlayableSpacecrafts())
+            {
+                StandInResources.Register("Sceneries/Unlock/UnlockForeground" + ship.Name, Layer("UnlockForeground" + ship.Name));
+            }
+        }
+
+        private static GameObject Layer(string name)
+        {
+            var layer = StandInResources.CreatePrefab(name);
+            layer.AddComponent<SpriteRenderer>().sprite = StandInResources.CreateSprite(name, new Vector2(30f, 10f));
+            layer.AddComponent<BackgroundLayerView>().Speed = 2f;
+            return layer;
         }
 
         /// <summary>
-        /// Picks the node on the map; once the Levels scene is loaded, its HUD canvas is in place before its
+        /// Picks the node on the map; once the Levels scene is loaded, its own objects are in place before its
         /// context starts the level.
         /// </summary>
         public static LevelsContext EnterLevel(LevelManagerViewModel map, GraphPoint<LevelDetails> node)
@@ -145,14 +171,70 @@ namespace Assembly_CSharp.Tests.Run
             map.StartLevel(node);
             Engine.Step();
             var root = GameObject.Find("Levels");
-            var hud = new GameObject("HUD");
-            hud.AddComponent<RectTransform>();
-            hud.AddComponent<Canvas>();
-            hud.transform.SetParent(root.transform);
+            BuildLevelScene(root.transform);
             var level = root.GetComponent<LevelsContext>();
             Engine.Step();
             Engine.RunUntil(() => level.InjectionBinder.GetInstance<LevelStateController>().CurrentState != LevelState.None, 60);
             return level;
+        }
+
+        /// <summary>
+        /// The Levels scene's own objects: the view that explodes and blinks the ships, the HUD canvas with the
+        /// player's health bar, and the sceneries view.
+        /// </summary>
+        private static void BuildLevelScene(Transform root)
+        {
+            SceneParts.Child(root, "Spacecraft Animations").AddComponent<SpacecraftAnimationView>();
+
+            var hud = SceneParts.Child(root, "HUD");
+            hud.AddComponent<Canvas>();
+            var health = SceneParts.Child(hud.transform, "Health");
+            health.SetActive(false);
+            health.AddComponent<HealthBarDamageTakenBehaviour>().enabled = false;
+            var container = Bar(health.transform, "Container", 110f);
+            container.AddComponent<HealthBarLowHealthBehaviour>().enabled = false;
+            var bar = Bar(health.transform, "Bar", 100f);
+            bar.AddComponent<HealthBarHealingBehaviour>().enabled = false;
+            var healthView = health.AddComponent<PlayerHealthView>();
+            healthView.HealthContainer = container;
+            healthView.HealthBar = bar;
+            health.SetActive(true);
+            hud.AddComponent<HUDView>().HealthGameObject = health;
+
+            SceneParts.Child(root, "Sceneries").AddComponent<SceneriesView>();
+        }
+
+        private static GameObject Bar(Transform parent, string name, float width)
+        {
+            var bar = SceneParts.Child(parent, name);
+            bar.GetComponent<RectTransform>().sizeDelta = new Vector2(width, 20f);
+            bar.AddComponent<Image>();
+            return bar;
+        }
+
+        /// <summary>
+        /// What the level's context gives (the additive Consumables scene becomes the current context).
+        /// </summary>
+        public static T Get<T>()
+        {
+            return GameObject.Find("Levels").GetComponent<LevelsContext>().InjectionBinder.GetInstance<T>();
+        }
+
+        public static GameObject Player
+        {
+            get { return Get<SpacecraftMapper>().Player.gameObject; }
+        }
+
+        /// <summary>
+        /// The level's own cleanup of its creators' prefab caches (its Cleanup state does the same), so the
+        /// next test, on a reset engine, loads its prefabs afresh.
+        /// </summary>
+        public static void Leave()
+        {
+            if (StandInScenes.LoadedScenes.Contains("Levels"))
+            {
+                Get<GameObjectController>().CleanupPool();
+            }
         }
 
         /// <summary>
@@ -171,6 +253,15 @@ namespace Assembly_CSharp.Tests.Run
             var waves = level.InjectionBinder.GetInstance<WaveController>();
             Engine.RunUntil(() => waves.GetCurrentSpacecrafts().Any(), 600);
             return waves.GetCurrentSpacecrafts().ToList();
+        }
+
+        /// <summary>
+        /// The newest enemy projectile in flight, if any.
+        /// </summary>
+        public static Collider2D EnemyShot()
+        {
+            var shot = Engine.SceneObjects.LastOrDefault(o => o.tag == "Enemy" && o.activeInHierarchy && o.GetComponent<BoxCollider2D>() != null);
+            return shot == null ? null : shot.GetComponent<Collider2D>();
         }
 
         /// <summary>

@@ -18,9 +18,7 @@ namespace Assembly_CSharp.Tests.Run
         [Fact]
         public void KillingTheQuotaOfTheNextShipOnItsFactoryNodeUnlocksItForGood()
         {
-            var map = RunStart.OpenMap();
-            RunStart.AddLevelParts();
-            RunStart.Confirm(RunStart.Choose("Mole", 1));
+            var map = RunStart.ChooseShip("Mole", 1);
             var next = GameBoot.Get<StellarNetController>().GetNextSpacecraftToUnlock().Name;
             var node = map.LevelController.Map.Single(p => p.Item.IsShipUnlock);
             var level = RunStart.EnterLevel(map, node);

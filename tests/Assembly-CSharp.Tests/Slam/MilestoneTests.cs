@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.System.Controllers;
@@ -158,6 +157,8 @@ namespace Assembly_CSharp.Tests.Slam
             var perks = GameBoot.Get<PerkController>();
             var nitro = GameBoot.Get<Assets.Scripts.System.Features.Consumables.Objects.NitroConsumable>();
             var player = Ship(1);
+            // The ship the selection screen gave the run, which the merchant missions judge.
+            GameBoot.Get<PlayerController>().Spacecraft = player;
             Log.Instance.PlayerSpawn(player);
             // Kills: enemies, every boss once and HoberMallow four times more.
             for (var i = 0; i < 10; i++)
@@ -241,16 +242,7 @@ namespace Assembly_CSharp.Tests.Slam
 
         private static bool WaitForEvent(string id)
         {
-            var until = DateTime.UtcNow.AddSeconds(10);
-            while (DateTime.UtcNow < until)
-            {
-                if (GameHost.AnalyticsServer.Events.Any(e => e.TryGetProperty("event_id", out var p) && p.GetString() == id))
-                {
-                    return true;
-                }
-                Thread.Sleep(20);
-            }
-            return false;
+            return GameBoot.WaitFor(() => GameHost.AnalyticsServer.Events.Any(e => e.TryGetProperty("event_id", out var p) && p.GetString() == id));
         }
     }
 }

@@ -95,7 +95,6 @@ namespace Assembly_CSharp.Tests.StellarNet
 
             GameBoot.Start(GameBoot.SaveFolder);
             SceneParts.AddInput();
-            SceneParts.AddAudio();
             AddBossRowPrefab(boss.Name);
             var menu = MainMenuTests.OpenMainMenu();
             MainMenuTests.Press(menu.StellarNetButton);

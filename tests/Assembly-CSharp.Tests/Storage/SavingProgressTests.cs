@@ -1,18 +1,15 @@
 using System.IO;
 using System.Linq;
-using Assets.Scripts.Scenes.Components.Ui;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Behaviours;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Slam;
-using Assets.Scripts.System.Slam.Milestones.Reporter;
 using Assets.Scripts.System.Slam.Model;
 using Assets.Scripts.System.Storage;
 using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Assembly_CSharp.Tests.Storage
@@ -26,7 +23,6 @@ namespace Assembly_CSharp.Tests.Storage
         public void ProgressSavedOnQuitLoadsBackEqualAndComesBackAtTheNextStart()
         {
             GameBoot.Start();
-            AddMessageBox();
             var metrics = GameBoot.Get<MetricsController>();
             var stellarNet = GameBoot.Get<StellarNetController>();
             Assert.Equal(1, metrics.Metrics.GameMetrics.Openings);
@@ -51,7 +47,6 @@ namespace Assembly_CSharp.Tests.Storage
             File.WriteAllText(folder + PlatformSaveName, onDisk.Substring(0, onDisk.Length / 2));
 
             GameBoot.Start(folder);
-            AddMessageBox();
 
             var loaded = GameBoot.Get<MetricsController>().Metrics;
             Assert.Equal(2, loaded.GameMetrics.Openings);
@@ -75,20 +70,6 @@ namespace Assembly_CSharp.Tests.Storage
 
             Assert.Equal(1, GameBoot.Get<MetricsController>().Metrics.GameMetrics.Openings);
             Assert.Equal(1, new GlobalMetricsDatabaseStorage().Load().GameMetrics.Openings);
-        }
-
-        /// <summary>
-        /// The splash scene's message box, where unlocked achievements are shown.
-        /// </summary>
-        private static void AddMessageBox()
-        {
-            var box = new GameObject("MessageBox");
-            box.AddComponent<RectTransform>();
-            var view = box.AddComponent<MessageBoxView>();
-            view.Title = new GameObject("Title").AddComponent<Text>();
-            view.Message = new GameObject("Message").AddComponent<Text>();
-            GameBoot.Get<MessageBoxMilestoneReporter>().MessageBoxService = view;
-            Engine.Step();
         }
     }
 }
