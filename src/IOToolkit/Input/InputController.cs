@@ -146,19 +146,19 @@ namespace Assets.Scripts.IOToolkit.Input
 		{
 			// Buttons are OR'd across both interfaces, so either device triggers. While disabled,
 			// every query reports false.
-			return _isActive && (DefaultInterface.GetButtonDown(button) ||
+			return _isActive && ((DefaultInterface != null && DefaultInterface.GetButtonDown(button)) ||
 			                     (ActiveInterface != null && ActiveInterface.GetButtonDown(button)));
 		}
 
 		private bool GetButtonUpInternal(string button)
 		{
-			return _isActive && (DefaultInterface.GetButtonUp(button) ||
+			return _isActive && ((DefaultInterface != null && DefaultInterface.GetButtonUp(button)) ||
 			                     (ActiveInterface != null && ActiveInterface.GetButtonUp(button)));
 		}
 
 		private bool GetButtonInternal(string button)
 		{
-			return _isActive && (DefaultInterface.GetButton(button) || (ActiveInterface != null && ActiveInterface.GetButton(button)));
+			return _isActive && ((DefaultInterface != null && DefaultInterface.GetButton(button)) || (ActiveInterface != null && ActiveInterface.GetButton(button)));
 		}
 
 		private float GetAxisInternal(string axisName)
@@ -166,14 +166,14 @@ namespace Assets.Scripts.IOToolkit.Input
 			if (!_isActive)
 				return 0;
 			// The axes are summed, not clamped. A keyboard at 1 and a stick at 0.5 give 1.5.
-			return DefaultInterface.GetAxis(axisName) + (ActiveInterface == null ? 0 : ActiveInterface.GetAxis(axisName));
+			return (DefaultInterface == null ? 0 : DefaultInterface.GetAxis(axisName)) + (ActiveInterface == null ? 0 : ActiveInterface.GetAxis(axisName));
 		}
 
 		private float GetAxisRawInternal(string axisName)
 		{
 			if (!_isActive)
 				return 0;
-			return DefaultInterface.GetAxisRaw(axisName) + (ActiveInterface == null ? 0 : ActiveInterface.GetAxisRaw(axisName));
+			return (DefaultInterface == null ? 0 : DefaultInterface.GetAxisRaw(axisName)) + (ActiveInterface == null ? 0 : ActiveInterface.GetAxisRaw(axisName));
 		}
 
 		private float GetAxisRawAndTypeInternal(string axisName, out bool isDefaultInterface)
@@ -198,7 +198,7 @@ namespace Assets.Scripts.IOToolkit.Input
 				isDefaultInterface = result == 0;
 			}
 
-			if (result == 0)
+			if (result == 0 && DefaultInterface != null)
 			{ 
 				result = DefaultInterface.GetAxisRaw(axisName);
 			} 
@@ -216,7 +216,7 @@ namespace Assets.Scripts.IOToolkit.Input
 			{
 				base.Process();
 			}
-			else
+			else if (DefaultInterface != null)
 				ProcessInterface(DefaultInterface);
 
 			// Both interfaces run each frame, so the selected object can receive two update events
