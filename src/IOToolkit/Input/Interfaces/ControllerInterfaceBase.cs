@@ -114,9 +114,9 @@ namespace Assets.Scripts.IOToolkit.Input.Interfaces
         /// </summary>
         protected virtual string MapKeyInternal(string input, string key, bool mappedByUser)
         {
-            // Null when the action has no entry; the Count check and Remap below rely on it
+            // Empty when the action has no entry; the Count check and Remap below rely on it
             // existing.
-            var controllerInputs = GetControllerInputAndRemoveOrDefault(input);
+            var controllerInputs = GetControllerInputAndRemoveOrDefault(input) ?? new List<ControllerInput>();
             // Must be collected before key is added to input, or input itself would be found
             // holding key.
             var toRemap = GetToRemapKeyIfExists(key, input);
