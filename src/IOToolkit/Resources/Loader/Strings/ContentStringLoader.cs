@@ -9,10 +9,11 @@ namespace Assets.Scripts.IOToolkit.Resources.Loader.Strings
         private readonly IFileSystemService _filesystemService;
 
         /// <summary>
-        /// Caches the first resolved strings path; later calls reuse it even with a different path
-        /// argument.
+        /// Caches the last resolved strings path; it is resolved again when the path argument changes.
         /// </summary>
         private string _stringPath;
+
+        private string _stringPathSource;
 
         protected abstract void ProcessAndAddToResources(ResourceCollection<string> resources, string content);
 
@@ -47,7 +48,12 @@ namespace Assets.Scripts.IOToolkit.Resources.Loader.Strings
 
         private string GetStringsPath(string path)
         {
-            return _stringPath ?? (_stringPath = _filesystemService.GetItemPath(path, StringPath));
+            if (_stringPath == null || _stringPathSource != path)
+            {
+                _stringPathSource = path;
+                _stringPath = _filesystemService.GetItemPath(path, StringPath);
+            }
+            return _stringPath;
         }
     }
 }
