@@ -217,7 +217,7 @@ namespace Assets.Scripts.Scenes.Components.Ui
 
 		    // Completed points are left out so auto-selection only reaches levels that can still
 		    // be played.
-		    var openPoints = _graphButtons.Where(b => !b.Item.Completed).ToList();
+		    var openPoints = _graphButtons.Where(b => !b.Item.Completed && b.GameObject.GetComponent<Button>().enabled).ToList();
 		    ConfigureAutoSelect(openPoints.Select(b => b.GameObject).ToArray());
 
 		    var graphPoint = _start;
