@@ -29,6 +29,8 @@ namespace Assets.Scripts.Scenes.Components.Ui
 
         private Image _bg;
 
+        private float? _fullProgressWidth;
+
         /// <summary>
         /// Activates the card, fills its texts, tints the background green when complete and shows
         /// or hides the progress readout.
@@ -57,7 +59,10 @@ namespace Assets.Scripts.Scenes.Components.Ui
                 {
                     this._bg = this.GetComponentsInChildren<Image>().FirstOrDefault(
                         i => string.Equals(i.name, "background", global::System.StringComparison.OrdinalIgnoreCase));
-                    this._oldBgColor = this._bg.color;
+                    if (this._bg)
+                    {
+                        this._oldBgColor = this._bg.color;
+                    }
                 }
 
                 if (this._bg)
@@ -118,9 +123,13 @@ namespace Assets.Scripts.Scenes.Components.Ui
                 this.ProgressText.text = string.Format("{0}/{1}", mission.Progress, mission.Goal);
             }
 
-            // Scales the current width, not a stored one, so repeated calls keep shrinking the
-            // bar.
-            this.ProgressBackground.sizeDelta = new Vector2(this.ProgressBackground.sizeDelta.x * rate, this.ProgressBackground.sizeDelta.y);
+            // Scales the width stored on the first call, so repeated calls show the same bar.
+            if (!this._fullProgressWidth.HasValue)
+            {
+                this._fullProgressWidth = this.ProgressBackground.sizeDelta.x;
+            }
+
+            this.ProgressBackground.sizeDelta = new Vector2(this._fullProgressWidth.Value * rate, this.ProgressBackground.sizeDelta.y);
         }
     }
 }
