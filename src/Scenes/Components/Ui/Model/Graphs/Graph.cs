@@ -94,7 +94,7 @@ namespace Assets.Scripts.Scenes.Components.Ui.Model.Graphs
         {
 
             // Depth counts the levels still to grow; at zero this branch ends.
-            if (depth == 0)
+            if (depth <= 0)
             {
                 return;
             }
@@ -166,12 +166,12 @@ namespace Assets.Scripts.Scenes.Components.Ui.Model.Graphs
         }
 
         /// <summary>
-        /// Links points having at most nrOfConnections lines to their nearest neighbours in the
+        /// Links points having fewer than nrOfConnections lines to their nearest neighbours in the
         /// distance window. Returns how many of them still lack nrOfConnections lines.
         /// </summary>
         public int TryLinkPointsWithConnections(int nrOfConnections, float maxDistance, float minDistance = 0)
         {
-            var points = this._points.Where(p => p.Connections.Count <= nrOfConnections).ToList();
+            var points = this._points.Where(p => p.Connections.Count < nrOfConnections).ToList();
 
             int numberOfIsolatedPoints = points.Count;
             foreach (GraphPoint<T> point in points)
