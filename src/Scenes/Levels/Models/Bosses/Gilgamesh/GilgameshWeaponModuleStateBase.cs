@@ -92,7 +92,7 @@ namespace Assets.Scripts.Scenes.Levels.Models.Bosses.Gilgamesh
             if (Gilgamesh.PlayerView == null)
             {
 				// This path only reads _lastPlayerPos; it never updates it, so it depends on the
-				// corner method having stored a position earlier.
+				// corner or boss method having stored a position earlier.
 				return GetFiringConfigFromReference(_lastPlayerPos, Vector2.zero);
             }
 			Vector3 reference = Gilgamesh.PlayerView.transform.position;
@@ -100,11 +100,16 @@ namespace Assets.Scripts.Scenes.Levels.Models.Bosses.Gilgamesh
 		}
 
 		/// <summary>
-		/// Reads PlayerView with no null check, unlike the other two config methods.
+		/// Fires from the boss toward the player's side, falling back to the last stored position
+		/// when the player is gone.
 		/// </summary>
 		protected FiringConfig GetFiringConfigForGilgameshAndPlayer()
 		{
-			Vector3 reference = Gilgamesh.PlayerView.transform.position - Gilgamesh.GilgameshView.transform.position;
+			if (Gilgamesh.PlayerView != null)
+			{
+				_lastPlayerPos = Gilgamesh.PlayerView.transform.position;
+			}
+			Vector3 reference = _lastPlayerPos - Gilgamesh.GilgameshView.transform.position;
 			return GetFiringConfig45RotFromReference(reference, Gilgamesh.GilgameshView.transform.position);
 		}
 
