@@ -117,6 +117,8 @@ namespace Assets.Scripts.Scenes.Levels.Ui.Consumables
         void ResetConsumablePointsBar()
         {
             // Sets the bar directly without animation; 30 of 50 points gives a scale of 0.6.
+            if (ViewModel.CurrentConsumable == null)
+                return;
             var p = ViewModel.CurrentConsumable.CurrentPoints / ViewModel.CurrentConsumable.PointsToIncrease;
             ProgressBar.transform.localScale = new Vector2(p, 1);
             _targetProgress = p;
