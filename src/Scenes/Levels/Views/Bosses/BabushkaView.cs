@@ -50,11 +50,12 @@ namespace Assets.Scripts.Scenes.Levels.Views.Bosses
             {
                 _time += Time.deltaTime;
 
-                // _time is never reset here, so the window counts from the first invincible frame
-                // only.
+                // _time is reset when the window ends, so each invincible spell lasts the full
+                // duration.
                 if (_time >= _invencibilityDuration)
                 {
                     Spacecraft.IsInvincible = false;
+                    _time = 0f;
                 }
             }
 
