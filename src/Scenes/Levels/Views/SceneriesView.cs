@@ -77,10 +77,11 @@ namespace Assets.Scripts.Scenes.Levels.Views
                 case SceneryType.Cemetery:
                     _scenery = new CemeteryScenery();
                     break;
-                // An unknown type leaves _scenery as before, so the loads below fail unless a
-                // scenery was loaded earlier.
+                // An unknown type keeps any scenery loaded earlier, otherwise it falls back to
+                // deep space.
                 default:
                     Debug.LogError("Background path for " + sceneryType + " not defined.");
+                    if (_scenery == null) _scenery = new DeepSpaceScenery();
                     break;
             }
 
