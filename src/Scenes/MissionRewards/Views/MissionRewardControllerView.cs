@@ -39,6 +39,7 @@ namespace Assets.Scripts.Scenes.MissionRewards.Views
         private bool _initialized;
         public MissionRouletteControllerView MainObject;
         private bool _activated;
+        private bool _leaving;
 
         private List<MissionRouletteControllerView> _views = new List<MissionRouletteControllerView>();
 
@@ -97,8 +98,9 @@ namespace Assets.Scripts.Scenes.MissionRewards.Views
                 _activated = true;
                 Activate();
             }
-            else
+            else if (!_leaving)
             {
+                _leaving = true;
                 transform.parent.gameObject.AddComponent<AnimateOnStartBehaviour>().TargetPosition = new Vector3(0, 1000);
                 StartCoroutine(NextScene());
             }
