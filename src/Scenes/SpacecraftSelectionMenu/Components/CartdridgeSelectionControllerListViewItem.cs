@@ -79,7 +79,7 @@ namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
                 return;
             }
 
-            if (InputManager.Ok)
+            if (InputManager.Ok && _availableCartdridges.SelectedItem != null)
             {
                 var cart = _availableCartdridges.SelectedItem;
                 // Success is judged afterwards by ActiveCount, so a nonzero count plays the
@@ -114,7 +114,7 @@ namespace Assets.Scripts.Scenes.SpacecraftSelectionMenu.Components
         /// </summary>
         protected override void OnBackPressedAndSelected(BackPressedEventArgs args)
         {
-            if (_availableCartdridges.SelectedItem.ActiveCount > 0)
+            if (_availableCartdridges.SelectedItem != null && _availableCartdridges.SelectedItem.ActiveCount > 0)
             {
                 AudioService.PlayUiSound(UiSound.Error);
                 args.Handled = true;
