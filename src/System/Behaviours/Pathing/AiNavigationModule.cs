@@ -28,8 +28,8 @@ namespace Assets.Scripts.System.Behaviours.Pathing
             {
                 counterForce = PhysicsHelpers.GetRequiredAcceleraton(desiredSpeed, Rigidbody2D.drag)*GetCounterForceMultiplier();
             }
-            // Direction is not normalised, so the force grows with distance to the target.
-            Rigidbody2D.AddForce((force - counterForce)*(direction), ForceMode2D.Force);
+            // Direction is normalised, so the force does not depend on distance to the target.
+            Rigidbody2D.AddForce((force - counterForce)*(direction.normalized), ForceMode2D.Force);
         }
 
         protected virtual float GetForceMultiplier() { return 1.0f; }
