@@ -144,14 +144,16 @@ namespace Assets.Scripts.System.Collisions
 				_toRemoveHandlers.Add(handler);
 				return;
 			}
-			// Only keys using the exact Trigger type are cleared here. Entries registered for
-			// trigger subtypes stay.
-			foreach (var destinationType in handler.Colliders)
+			// Clears the keys for every subtype of the Trigger type, matching AddCollider.
+			foreach (var triggerType in handler.Trigger.GetAllSubTypes())
 			{
-				var strategySelector = CreateSelectorFor(handler.Trigger, destinationType);
-				if (this._strategies.ContainsKey(strategySelector))
+				foreach (var destinationType in handler.Colliders)
 				{
-					this._strategies[strategySelector].Remove(handler);
+					var strategySelector = CreateSelectorFor(triggerType, destinationType);
+					if (this._strategies.ContainsKey(strategySelector))
+					{
+						this._strategies[strategySelector].Remove(handler);
+					}
 				}
 			}
 		}
