@@ -111,7 +111,7 @@ namespace Assets.Scripts.System.Controllers
 
             var removeActs = _activeAchievements.Where(a => a.Type == type).ToList();
             CleanupAchievements(removeActs);
-            RegisterAchievements(AchievementCollection.Where(a => a.Type == type));
+            RegisterAchievements(AchievementCollection.Where(a => a.Type == type && a.Dependencies.All(id => CompletedAchievementIds.Contains(id))));
         }
 
         private void RegisterAchievements(IEnumerable<IAchievement> achievements)
