@@ -123,12 +123,13 @@ namespace Assets.Scripts.System.Controllers
         }
 
         /// <summary>
-        /// The sessionEnd flag is not read here. Every save ends the analytics session first, so
-        /// the session events are already in Metrics when it is written.
+        /// When sessionEnd is true, the analytics session is ended first, so the session events
+        /// are already in Metrics when it is written.
         /// </summary>
         public void Save(bool sessionEnd)
         {
-            EndSession();
+            if (sessionEnd)
+                EndSession();
 
             // Only the global database is saved here. Run metrics are loaded from
             // RunMetricsStorage but never written back by this class.

@@ -45,7 +45,7 @@ namespace Assembly_CSharp.Tests.Analytics
             // Only signed requests are accepted; each game key has its own session.
             foreach (var key in mine.GroupBy(e => e.GameKey))
             {
-                Assert.Equal(new[] { "user", "session_end", "error" }, key.Select(e => Text(e.Event, "category")).Where(c => c != "design"));
+                Assert.Equal(new[] { "user", "error" }, key.Select(e => Text(e.Event, "category")).Where(c => c != "design"));
                 Assert.Equal(new[] { "Bronze", "Silver", "Gold" }, key.Select(e => Text(e.Event, "event_id"))
                     .Where(id => id.StartsWith("Meta:Missions:")).Select(id => id.Split(':')[2]));
                 Assert.Equal("critical", Text(key.Last().Event, "severity"));
