@@ -102,7 +102,7 @@ namespace Assets.Scripts.System.Factories.Configurators
             {
                 //Exists a valid radar in _currMainRadars
                 var currMainRadarView =
-                    _currMainRadars.FirstOrDefault(r => r.IsCompatible(config.Radar) && r.RotationBetween(o.transform));
+                    _currMainRadars.FirstOrDefault(r => r.IsCompatible(config.Radar) && r.RotationBetween(o.transform) && r.CloseTo(o.transform));
 
                 if (currMainRadarView != null)
                 {
