@@ -56,7 +56,7 @@ namespace Assets.Scripts.System.Factories.Weapons.Patterns.PropertyBuilders
             var listOfAngles = new List<int>();
             var j = 0;
             // The end angle counts as included: 0 to 90 step 90 gives 0 and 90.
-            while (angle <= finalAngle)
+            while ((stepAngle < 0 ? -angle : angle) <= finalAngle)
             {
                 listOfAngles.Add(angle);
                 j++;
