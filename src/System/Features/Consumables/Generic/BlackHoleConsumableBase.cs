@@ -47,12 +47,16 @@ namespace Assets.Scripts.System.Features.Consumables.Generic
         public override void Deactivate()
         {
             base.Deactivate();
-            // Skips cleanup when the hole is already destroyed or was never spawned. Invincibility
-            // is only cleared inside this branch.
+            // Invincibility is cleared once per activation, even when the hole is already
+            // destroyed. Cleanup of the hole is skipped when it is gone or was never spawned.
+            if (_featureModule)
+            {
+                _featureModule.SetInvincibility(false);
+                _featureModule = null;
+            }
             if (_blackHole)
             {
                 _blackHole.GetComponent<BlackHoleView>().Destroy();
-                _featureModule.SetInvincibility(false);
                 _blackHole = null;
                 
             }
