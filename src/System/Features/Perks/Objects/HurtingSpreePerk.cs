@@ -33,6 +33,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
 
         public override void Deactivate()
         {
+            PerkHelpers.DecreaseDamage(Config.Spacecraft, _previousDamageIncrecase, ActiveCount);
             base.Deactivate();
             Binder.Unbind(_playerHealthBind);
             _previousDamageIncrecase = 0;
