@@ -45,10 +45,13 @@ namespace Assets.Scripts.System.Features.Perks.Objects
 
         protected override void OnEnemyDestroyedByPlayer(Spacecraft spacecraft)
         {
-            // The count is capped at 100, yet Buff(1) runs on every kill, so the bonus applied can
-            // exceed what Debuff later removes.
-            _killingCount = Mathf.Min(_killingCount + 1, MaxKillingCount);
-            Buff(1);
+            // The count is capped at 100, and Buff(1) runs only while below the cap, so the bonus
+            // applied matches what Debuff later removes.
+            if (_killingCount < MaxKillingCount)
+            {
+                _killingCount++;
+                Buff(1);
+            }
         }
 
         private int _killingCount = 0;
