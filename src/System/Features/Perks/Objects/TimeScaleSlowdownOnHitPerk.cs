@@ -22,6 +22,7 @@ namespace Assets.Scripts.System.Features.Perks.Objects
             // Range(0, 10) returns 0 to 9, so the slow-down branch has a 5-in-10 chance.
             if (Random.Range(0, 10) >= 5)
             {
+                _isBuggy = false;
                 SlowDown(false);
                 // The wait is scaled by the current timeScale and lengthened by 50% for each extra
                 // copy. Example: Duration 2, timeScale 0.5, 3 copies gives 2*0.5*2 = 2.
