@@ -114,7 +114,7 @@ namespace Assets.Scripts.System.Features.Perks.Observable
             if (!_attracter) return;
             _attracter.StopAttraction(_repelMultiplier);
             // Attraction resumes after the cooldown while the same firing burst continues.
-            CallAfter(Attract, _cooldown);
+            CallAfter(() => { if (_counter == counter) Attract(); }, _cooldown);
         }
     }
 }
