@@ -55,10 +55,9 @@ namespace Assets.Scripts.System.Features.Perks.Observable
 
         protected override bool CheckCondition(string propertyName)
         {
-            // Any property other than Health counts as "condition met", so unrelated changes
-            // switch the effect off. It is active only below the threshold. Example: 0.3 with
-            // MaxHealth 100 means health under 30.
-            return propertyName != "Health" || (Source.Health >= Source.MaxHealth * HealthPercentage);
+            // The health condition is re-evaluated on every property change. It is active only
+            // below the threshold. Example: 0.3 with MaxHealth 100 means health under 30.
+            return Source.Health >= Source.MaxHealth * HealthPercentage;
         }
     }
 
@@ -84,8 +83,8 @@ namespace Assets.Scripts.System.Features.Perks.Observable
 
         protected override bool CheckCondition(string propertyName)
         {
-            // As with the Lower variant, any non-Health property change also removes the effect.
-            return propertyName != "Health" || CheckMainCondition();
+            // As with the Lower variant, the health condition is re-evaluated on every property change.
+            return CheckMainCondition();
         }
 
         private bool CheckMainCondition()
