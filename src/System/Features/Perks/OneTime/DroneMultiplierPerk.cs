@@ -24,7 +24,9 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
         {
             // Reuses an existing drone module so other drone perks keep adding to one shared
             // module.
-            DroneModule = Config.GameObject.GetComponent<DroneModule>() ?? Config.GameObject.AddComponent<DroneModule>();
+            DroneModule = Config.GameObject.GetComponent<DroneModule>();
+            if (DroneModule == null)
+                DroneModule = Config.GameObject.AddComponent<DroneModule>();
             for (var i = 0; i < ActiveCount; i++)
             {
                 // Example: multiplier 3 and active count 2 add 4 to the module's multiplier.
