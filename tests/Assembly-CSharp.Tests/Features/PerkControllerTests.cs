@@ -33,5 +33,23 @@ namespace Assembly_CSharp.Tests.Features
             Assert.Equal(health, ship.MaxHealth);
             Assert.Single(perks.ActivePerks);
         }
+
+        [Fact]
+        public void AShieldPerkThatNeverSavedTheShipLeavesItsSpeedWhenTheLevelEnds()
+        {
+            Engine.RethrowExceptions = false;
+            GameBoot.Start();
+            var perks = GameBoot.Get<PerkController>();
+            var ship = GameBoot.Get<SpacecraftController>().GetNewSpacecraft("Mole");
+            var speed = ship.Speed;
+
+            perks.Configure(new SpacecraftFeatureConfig(ship, new GameObject("Player")));
+            perks.ActivatePerk(typeof(BuggyShieldOnHitPerk));
+            perks.ActivatePerks();
+            // As the level state controller does when a level ends, with no lucky hit taken.
+            perks.DeactivatePerks();
+
+            Assert.Equal(speed, ship.Speed);
+        }
     }
 }

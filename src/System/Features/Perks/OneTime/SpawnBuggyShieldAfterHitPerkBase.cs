@@ -23,7 +23,8 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
         {
             // Speed is restored before the base clears the shield. With no earlier lucky hit,
             // _speed is still 0.
-            Config.Spacecraft.Speed = _speed;
+            if (_speed != 0)
+                Config.Spacecraft.Speed = _speed;
             base.DestroyShield();
         }
     }
