@@ -24,13 +24,21 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
 
         protected override void OnPlayerHitByProjectileWasLucky(ProjectileCollisionEventArgs e)
         {
+            if (_shield != null)
+                Object.Destroy(_shield);
+
             IsActive = true;
-            // Only the newest shield is kept. A second lucky hit before the timer ends replaces
-            // the reference, and the earlier shield is no longer tracked here.
+            // Only the newest shield is kept. A second lucky hit before the timer ends removes
+            // the earlier shield and replaces the reference.
             _shield = SpawnControllerProxy.Proxy.SpawnShield(e.SpacecraftView, ShieldViewConfigOptions.Default);
+            var shield = _shield;
             
             // The shield is removed after _activeTime even if nothing else deactivates the perk.
-            CallAfter(DestroyShield, _activeTime);
+            CallAfter(() =>
+            {
+                if (ReferenceEquals(_shield, shield))
+                    DestroyShield();
+            }, _activeTime);
         }
 
         public override void Deactivate()
