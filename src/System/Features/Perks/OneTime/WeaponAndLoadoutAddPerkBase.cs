@@ -25,11 +25,11 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
         {
             foreach (var weaponSlot in _weaponSlots)
             {
-                // Every activation creates a new weapon for each slot and adds that slot again.
-                // Repeated activations without Deactivate add the same slot instance more than
-                // once.
+                // Every activation creates a new weapon for each slot and adds the slot
+                // only if the arsenal does not already hold it.
                 weaponSlot.Weapon = WeaponController.GetNewWeapon(_weaponName.ToString());
-                Config.Spacecraft.Arsenal.Add(weaponSlot);
+                if (!Config.Spacecraft.Arsenal.Contains(weaponSlot))
+                    Config.Spacecraft.Arsenal.Add(weaponSlot);
             }
         }
 
