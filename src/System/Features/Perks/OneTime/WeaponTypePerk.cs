@@ -36,13 +36,13 @@ namespace Assets.Scripts.System.Features.Perks.OneTime
                 {
                     PerkHelpers.IncreaseDamage(weapon, _damagePercentage, ActiveCount);
                 }
+            }
 
-                if (_explosionRadiusPercentage != 0)
-                {
-                    // The explosion radius goes to the spacecraft, not the weapon, so it is
-                    // applied once for every matching weapon.
-                    PerkHelpers.IncreaseExplosionRadius(Config.Spacecraft, _explosionRadiusPercentage, ActiveCount);
-                }
+            if (_explosionRadiusPercentage != 0 && Config.Spacecraft.Loadout.Any(weapon => weapon.Type == _typeCombo))
+            {
+                // The explosion radius goes to the spacecraft, not the weapon, so it is
+                // applied once when any weapon matches.
+                PerkHelpers.IncreaseExplosionRadius(Config.Spacecraft, _explosionRadiusPercentage, ActiveCount);
             }
         }
     }
