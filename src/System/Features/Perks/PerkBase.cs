@@ -80,6 +80,7 @@ namespace Assets.Scripts.System.Features.Perks
 
         public override void Activate()
         {
+            ConsumableController.ConsumableActivated -= OnConsumableUse;
             ConsumableController.ConsumableActivated += OnConsumableUse;
         }
 
