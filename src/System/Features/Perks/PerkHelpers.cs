@@ -126,7 +126,10 @@ namespace Assets.Scripts.System.Features.Perks
         {
             foreach (var weaponSlot in ship.Arsenal)
             {
-                SetRangeLifetime(weaponSlot.Weapon, range, multiplier);
+                if (weaponSlot.Weapon != null)
+                {
+                    SetRangeLifetime(weaponSlot.Weapon, range, multiplier);
+                }
             }
         }
 
@@ -158,6 +161,10 @@ namespace Assets.Scripts.System.Features.Perks
                 foreach (var slot in spacecraft.Arsenal)
                 {
                     var weapon = slot.Weapon;
+                    if (weapon == null)
+                    {
+                        continue;
+                    }
                     // Scale is raised first so that the damage and fire-rate lookups on the next
                     // lines read the already-updated scale.
                     weapon.Projectile.IncreaseProjectileScale(PerkConstants.ScaledProjectileScale.GetValueByThresholdAndTiebreaker(1, weapon.Projectile.Scale, 0, scaleSign), scaleSign);
@@ -238,6 +245,10 @@ namespace Assets.Scripts.System.Features.Perks
             foreach (var weaponSlot in ship.Arsenal)
             {
                 var weapon = weaponSlot.Weapon;
+                if (weapon == null)
+                {
+                    continue;
+                }
                 weapon.Projectile.IncreaseProjectileExplosionRadius(percentage, multiplier);
 
                 var currentWeapon = weapon;
@@ -282,7 +293,10 @@ namespace Assets.Scripts.System.Features.Perks
         {
             foreach (var weaponSlot in ship.Arsenal)
             {
-                IncreaseFireRate(weaponSlot.Weapon, percentage, multiplier);
+                if (weaponSlot.Weapon != null)
+                {
+                    IncreaseFireRate(weaponSlot.Weapon, percentage, multiplier);
+                }
             }
         }
 
