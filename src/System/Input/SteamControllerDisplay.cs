@@ -37,11 +37,28 @@ namespace Assets.Scripts.System.Input
         }
 
         /// <summary>
-        /// The dictionary must be filled before base.Start so that any SetKey sees every entry. Add
-        /// throws if Start runs twice.
+        /// The dictionary must be filled before base.Start so that any SetKey sees every entry. It
+        /// is filled only once, whether Start or SetKey runs first; a key shown by an earlier
+        /// SetKey stays shown.
         /// </summary>
         protected override void Start ()
         {
+            if (this.KeyObjects.Count == 0)
+            {
+                this.FillKeyObjects();
+                this.SetAllInactive();
+            }
+            base.Start();
+            this._displayController = GetComponentInParent<InputKeyDisplayController>();
+        }
+
+        private void FillKeyObjects ()
+        {
+            if (this.KeyObjects.Count > 0)
+            {
+                return;
+            }
+
             this.KeyObjects.Add(GameKey.Move, this.Move);
             this.KeyObjects.Add(GameKey.FireProjectile, this.Fire);
             this.KeyObjects.Add(GameKey.FireConsumable, this.FireConsumable);
@@ -50,10 +67,6 @@ namespace Assets.Scripts.System.Input
             this.KeyObjects.Add(GameKey.Submit, this.Submit);
             this.KeyObjects.Add(GameKey.StartMenu, this.StartMenu);
             this.KeyObjects.Add(GameKey.Cancel, this.Cancel);
-
-            this.SetAllInactive();
-            base.Start();
-            this._displayController = GetComponentInParent<InputKeyDisplayController>();
         }
 
         private void SetAllInactive ()
@@ -66,6 +79,11 @@ namespace Assets.Scripts.System.Input
 
         public override void SetKey(string key)
         {
+            this.FillKeyObjects();
+            if (this._displayController == null)
+            {
+                this._displayController = GetComponentInParent<InputKeyDisplayController>();
+            }
             SetAllInactive();
             this.SetAllChildrenNotActive();
             // Throws for keys absent from KeyObjects, such as Up or Down, and when no
