@@ -46,8 +46,11 @@ namespace Assets.Scripts.System.Level.FormationFactories.Aggregators
             }
 
             // This drops the gap after the last turret before the V flights start. If Quantity is
-            // below 2 the list is empty and RemoveAt(-1) throws.
-            timeBetweenSpawnersDict.RemoveAt(timeBetweenSpawnersDict.Count - 1); // remove last
+            // below 2 the list is empty and nothing is removed.
+            if (timeBetweenSpawnersDict.Count > 0)
+            {
+                timeBetweenSpawnersDict.RemoveAt(timeBetweenSpawnersDict.Count - 1); // remove last
+            }
 
             // This sets the firing configuration on this factory's own Configuration, not on the V
             // formation factory.
