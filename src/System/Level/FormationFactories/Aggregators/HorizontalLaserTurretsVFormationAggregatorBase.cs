@@ -39,8 +39,9 @@ namespace Assets.Scripts.System.Level.FormationFactories.Aggregators
             }
 
             // This removes the gap after the last first-half turret. A Quantity below 2 leaves the
-            // list empty, and RemoveAt(-1) then throws.
-            timeBetweenSpawnersDict.RemoveAt(timeBetweenSpawnersDict.Count - 1); // remove last
+            // list empty, so there is nothing to remove.
+            if (timeBetweenSpawnersDict.Count > 0)
+                timeBetweenSpawnersDict.RemoveAt(timeBetweenSpawnersDict.Count - 1); // remove last
 
             Configuration.EnemyFiringConfiguration = Configuration.VFiringConfiguration;
 
