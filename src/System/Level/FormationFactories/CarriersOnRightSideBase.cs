@@ -77,8 +77,8 @@ namespace Assets.Scripts.System.Level.FormationFactories
                 else
                 {
                     enemy.EnemyConfiguration.RotationDegrees = -angle;
-                    // RotationOfSpawn stays positive here even though the body uses -angle.
-                    enemy.EnemyConfiguration.Carrier.RotationOfSpawn = angle;
+                    // RotationOfSpawn matches the body rotation of -angle.
+                    enemy.EnemyConfiguration.Carrier.RotationOfSpawn = -angle;
 
                     var direction = QuaternionHelpers.AngleAxis2D(-angle) * Vector2.up;
                     enemy.EnemyConfiguration.Carrier.DirectionOfSpawn = new Vector2Wrapper()
