@@ -36,11 +36,11 @@ namespace Assets.Scripts.System.Level
             interval++;
 
             // LevelDetails must already be set, since Level reads from it.
-            if (Level <= interval)
+            if ((Level - min) <= interval)
             {
                 Difficulty = LevelDifficulty.Easy;
             }
-            else if (Level <= (interval * 2))
+            else if ((Level - min) <= (interval * 2))
             {
                 Difficulty = LevelDifficulty.Regular;
             }
