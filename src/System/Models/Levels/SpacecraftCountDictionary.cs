@@ -191,7 +191,7 @@ namespace Assets.Scripts.System.Models.Levels
 
             if (ret == null)
             {
-                return this.GetShip();
+                return this._choosenShips.Count == 0 ? null : this.GetShip();
             }
             else
             {
