@@ -18,8 +18,8 @@ namespace Assets.Scripts.System.Models.Spacecraft
         public Slots() {}
         
         /// <summary>
-        /// Spreads the slots evenly along an arc. With quantity 1 the divisor is zero, so the Lerp
-        /// factor is 0/0 (NaN); with 3 slots the factors are 0, 0.5 and 1.
+        /// Spreads the slots evenly along an arc. With quantity 1 the single slot sits at the middle
+        /// of the arc (factor 0.5); with 3 slots the factors are 0, 0.5 and 1.
         /// </summary>
         public Slots(Arch arch, int quantity)
         {
@@ -29,7 +29,7 @@ namespace Assets.Scripts.System.Models.Spacecraft
             {
                 // Lerp takes the shorter rotation between the two end angles, so an arc wider than
                 // 180 degrees is drawn the other way round.
-                Quaternion rotation = Quaternion.Lerp(startQuaternion, endQuaternion, i / ((float)quantity - 1));
+                Quaternion rotation = Quaternion.Lerp(startQuaternion, endQuaternion, quantity > 1 ? i / ((float)quantity - 1) : 0.5f);
                 // Rotates the up vector by the interpolated angle and scales it by the radius, so
                 // each slot faces outward from the arc centre.
                 Vector2 position = (Vector2) (rotation * Vector3.up * arch.Radius) + arch.Center;
