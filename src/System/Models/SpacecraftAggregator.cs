@@ -33,9 +33,10 @@ namespace Assets.Scripts.System.Models
             if (Parent != null)
             {
                 var initialHealth = CalculateHealth();
-                // InitialHealth is assigned before MaxHealth, so the Health setter clamps to the
-                // old max, or sets max itself when none exists yet.
-                Parent.MaxHealth = (Parent.InitialHealth = Parent.Health = initialHealth);
+                // MaxHealth is assigned first, so the Health setter clamps to the new total.
+                Parent.MaxHealth = initialHealth;
+                Parent.InitialHealth = initialHealth;
+                Parent.Health = initialHealth;
             }
         }
 
