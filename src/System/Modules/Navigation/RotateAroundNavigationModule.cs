@@ -102,14 +102,14 @@ namespace Assets.Scripts.System.Modules.Navigation
         {
             var rotation = TransformHelpers.GetTargetRotation(transform, Target.transform.position, TransformHelpers.FacingDirection.Right);
 
-            // Raw Euler difference; near the 0/360 wrap a small turn reads as large.
-            var spriteCatchingUp = Mathf.Abs(transform.rotation.eulerAngles.z - rotation.eulerAngles.z) < 30.0f;
+            // Shortest signed difference between the angles, so the 0/360 wrap reads as a small turn.
+            var spriteCatchingUp = Mathf.Abs(Mathf.DeltaAngle(transform.rotation.eulerAngles.z, rotation.eulerAngles.z)) < 30.0f;
             if (!spriteCatchingUp)
             {
                 // While turning hard the real speed is parked in Speed and Spacecraft.Speed is set
                 // to 0. It is restored once the nose is within 30 degrees. The zero checks make
                 // sure each swap happens only once.
-                if (Speed == 0)
+                if (Spacecraft.Speed != 0)
                 {
                     Speed = Spacecraft.Speed;
                     Spacecraft.Speed = 0;
