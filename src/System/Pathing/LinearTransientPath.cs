@@ -27,10 +27,10 @@ namespace Assets.Scripts.System.Pathing
 		protected sealed override Waypoints GenerateWaypoints()
 		{
 			var points = new Waypoints();
-			points.Add((_waypoint - StartingPoint) * 0.5f);
-			points.Add(_waypoint - StartingPoint);
-			points.Add((_waypoint - StartingPoint) * 2);
-			points.Add((_waypoint - StartingPoint) * 10);
+			points.Add(StartingPoint + (_waypoint - StartingPoint) * 0.5f);
+			points.Add(_waypoint);
+			points.Add(StartingPoint + (_waypoint - StartingPoint) * 2);
+			points.Add(StartingPoint + (_waypoint - StartingPoint) * 10);
 
 			return points;
 		}
