@@ -110,7 +110,7 @@ namespace Assets.Scripts.System.Services
             int levelToCheck = 1;
 
             //gap between boss meetups.
-            int sectionSize = (graph.LastPoint.Level - 2 + 1)/nrOfMerchants;
+            int sectionSize = nrOfMerchants > 0 ? (graph.LastPoint.Level - 2 + 1)/nrOfMerchants : 0;
 
             foreach (var group in graph.GroupBy(g => g.Level))
             {
