@@ -48,17 +48,28 @@ namespace Assets.Scripts.System.Slam.Milestones
 
     public abstract class EventCounterAllMissionsTypeDifferentEntriesAchievementBase : EventCounterMissionTypeDifferentEntriesAchievementBase
     {
+        private readonly MissionType _goalMissionType;
+
         /// <summary>
         /// Goal starts at 0 and is replaced in Register.
         /// </summary>
         protected EventCounterAllMissionsTypeDifferentEntriesAchievementBase(MissionType missionType, MilestoneType type) : base(0, missionType, type)
         {
+            _goalMissionType = missionType;
         }
 
         public override void Register(MetricDatabase database)
         {
-            //Overriding the default goal, to process all missions
-            Goal = MissionController.MissionCollection.Count;
+            //Overriding the default goal, to process all missions of the configured type
+            int goal = 0;
+            foreach (IMission mission in MissionController.MissionCollection)
+            {
+                if (mission.MissionType == _goalMissionType)
+                {
+                    goal++;
+                }
+            }
+            Goal = goal;
 
             base.Register(database);
         }
