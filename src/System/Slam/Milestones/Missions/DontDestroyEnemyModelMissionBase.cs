@@ -42,7 +42,7 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
             }
 
             // One level of progress per qualifying level with no kill of this model.
-            if (!levelMetrics.DamageMetrics.CurrentLevelDamage.Kills.Any(k => k.Target.EnemyConfiguration != null && k.Target.EnemyConfiguration.Model == _enemyModel))
+            if (levelMetrics.DamageMetrics.CurrentLevelDamage == null || !levelMetrics.DamageMetrics.CurrentLevelDamage.Kills.Any(k => k.Target.EnemyConfiguration != null && k.Target.EnemyConfiguration.Model == _enemyModel))
             {
                 Progress += 1;
             }

@@ -51,7 +51,7 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
                 }
 
                 // Damage from the model costs this level only; earlier progress is kept.
-                if (levelMetric.PlayerDamageMetrics.CurrentLevelDamage.EnemyModels.ContainsKey(targetEnemyModelStr))
+                if (levelMetric.PlayerDamageMetrics.CurrentLevelDamage != null && levelMetric.PlayerDamageMetrics.CurrentLevelDamage.EnemyModels.ContainsKey(targetEnemyModelStr))
                 {
                     HasSufferedDamageFromModel = true;
                     return Progress;
