@@ -36,7 +36,7 @@ namespace Assets.Scripts.Unity.Helpers
                     new Vector2(1, 0), // Bottom Right
                     new Vector2(0, 0) // Bottom Left
                 },
-                triangles = new[] {0, 1, 2, 0, 2, 3},
+                triangles = new[] {0, 1, 2, 1, 3, 2},
                 name = name
             };
             m.RecalculateNormals();
