@@ -126,8 +126,8 @@ namespace Assets.Scripts.Unity.Services
 
         public void PlayPlayerWeaponFired(Weapon weapon)
         {
-            // Counts the clips under the weapon type key, even when the clip is later taken from
-            // the subtype group.
+            // Counts the clips under the weapon type key; subtype clips are counted in their own
+            // group.
             var nrOfSfx = _weapons[weapon.Type.ToString()].Count;
             var clipName = GetClipNameForWeaponSubType(weapon, nrOfSfx);
             if (clipName != null)
@@ -151,8 +151,8 @@ namespace Assets.Scripts.Unity.Services
                 case WeaponSubType.Flame:
                 case WeaponSubType.Nitro:
                     // Range's upper bound is exclusive for ints, so this picks a clip named 1
-                    // through nrOfSfx.
-                    return UnityEngine.Random.Range(1, nrOfSfx + 1).ToString();
+                    // through the subtype group's clip count.
+                    return UnityEngine.Random.Range(1, _weapons[weapon.SubType.ToString()].Count + 1).ToString();
                 default:
                     return null;
             }
