@@ -18,7 +18,7 @@ namespace Assembly_CSharp.Tests.InLevel
         }
 
         /// <summary>
-        /// Also issue 7's check: the contact a SpacecraftView dispatches reaches the handler LevelsContext wires.
+        /// Also checks that the contact a SpacecraftView dispatches reaches the handler LevelsContext wires.
         /// </summary>
         [Fact]
         public void ShotsDamageWhomTheyHitKillEnemiesAndKillThePlayerWhoseOwnShotsPassThrough()
