@@ -77,7 +77,7 @@ namespace Assets.Scripts.Scenes.Components.Ui
 	    /// Static handle used by the static Next, which button listeners call; only the most
 	    /// recently started instance receives clicks.
 	    /// </summary>
-	    private static LevelGenerationView dummy;
+	    private static LevelGenerationView _instance;
 	    private const int mainlineMinSize = 100;
 	    private const int mainlineMaxSize = 200;
 
@@ -120,7 +120,7 @@ namespace Assets.Scripts.Scenes.Components.Ui
 
 			_lastLevel = LevelManagerViewModel.PreviousLevel;
 
-			dummy = this;
+			_instance = this;
 			gameObject = base.gameObject;
 			
 			
@@ -348,18 +348,18 @@ namespace Assets.Scripts.Scenes.Components.Ui
 		{
 			// Ignores clicks while the map is not focused, for example while the pause popup is
 			// showing.
-			if (!dummy.LevelManagerViewModel.IsGraphViewFocused)
+			if (!_instance.LevelManagerViewModel.IsGraphViewFocused)
 				return;
-			dummy.AudioService.PlayUiSound(UiSound.StartGame);
-			dummy.LevelManagerViewModel.StartLevel(point);
+			_instance.AudioService.PlayUiSound(UiSound.StartGame);
+			_instance.LevelManagerViewModel.StartLevel(point);
 			
 			if (point.Item.LevelType == LevelType.Merchant)
 			{
-				dummy._merchant = true;
-				dummy.HandleMerchant(point);
+				_instance._merchant = true;
+				_instance.HandleMerchant(point);
 			} 
 			else
-				dummy._merchant = false;
+				_instance._merchant = false;
 		}
 
 		private void HandleMerchant(GraphPoint<LevelDetails> point)
