@@ -297,8 +297,8 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
             {
                 return false;
             }
-            var containsNonMatchingType = equippedWeapons.All(w => w.Type == _type);
-            return containsNonMatchingType;
+            var allMatchType = equippedWeapons.All(w => w.Type == _type);
+            return allMatchType;
         }
     }
 }
@@ -378,8 +378,8 @@ namespace Assets.Scripts.System.Slam.Milestones.Missions
             // Reached only when every weapon has the required subtype. With target Cannon/Shotgun,
             // two original shotguns pass, but a shotgun plus one laser fails at the subtype test
             // above.
-            var containsNonMatchingType = equippedWeapons.All(w => w.Type == _type);
-            return containsNonMatchingType;
+            var allMatchType = equippedWeapons.All(w => w.Type == _type);
+            return allMatchType;
         }
     }
 }
