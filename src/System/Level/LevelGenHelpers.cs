@@ -32,7 +32,7 @@ namespace Assets.Scripts.System.Level
             LevelDetails = levelDetails;
 
             // Calculcate level difficulty enum
-            int interval = (max - min) / (int)3;
+            int interval = (max - min) / 3;
             interval++;
 
             // LevelDetails must already be set, since Level reads from it.
