@@ -129,7 +129,7 @@ namespace Assets.Scripts.Unity.Services
             // Counts the clips under the weapon type key; subtype clips are counted in their own
             // group.
             var nrOfSfx = _weapons[weapon.Type.ToString()].Count;
-            var clipName = GetClipNameForWeaponSubType(weapon, nrOfSfx);
+            var clipName = GetClipNameForWeaponSubType(weapon);
             if (clipName != null)
             {
                 PlaySfx(_weapons.GetWithName(weapon.SubType.ToString(), clipName));
@@ -143,7 +143,7 @@ namespace Assets.Scripts.Unity.Services
                 _sfxAudio.PlayOneShot(_weapons.GetWithName(weapon.Type.ToString(), clipName));
         }
 
-        private string GetClipNameForWeaponSubType(Weapon weapon, int nrOfSfx)
+        private string GetClipNameForWeaponSubType(Weapon weapon)
         {
             switch (weapon.SubType)
             {
