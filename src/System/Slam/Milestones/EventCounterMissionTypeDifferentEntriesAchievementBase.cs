@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Slam.Model;
 
@@ -9,7 +10,7 @@ namespace Assets.Scripts.System.Slam.Milestones
     /// </summary>
     public abstract class EventCounterMissionTypeDifferentEntriesAchievementBase : EventCounterCustomConditionDifferentEntriesAchievementBase
     {
-        private readonly MissionType _missionType;
+        protected readonly MissionType _missionType;
 
         [Inject]
         public MissionController MissionController { get; set; }
@@ -48,28 +49,17 @@ namespace Assets.Scripts.System.Slam.Milestones
 
     public abstract class EventCounterAllMissionsTypeDifferentEntriesAchievementBase : EventCounterMissionTypeDifferentEntriesAchievementBase
     {
-        private readonly MissionType _goalMissionType;
-
         /// <summary>
         /// Goal starts at 0 and is replaced in Register.
         /// </summary>
         protected EventCounterAllMissionsTypeDifferentEntriesAchievementBase(MissionType missionType, MilestoneType type) : base(0, missionType, type)
         {
-            _goalMissionType = missionType;
         }
 
         public override void Register(MetricDatabase database)
         {
             //Overriding the default goal, to process all missions of the configured type
-            int goal = 0;
-            foreach (IMission mission in MissionController.MissionCollection)
-            {
-                if (mission.MissionType == _goalMissionType)
-                {
-                    goal++;
-                }
-            }
-            Goal = goal;
+            Goal = MissionController.MissionCollection.Count(m => m.MissionType == _missionType);
 
             base.Register(database);
         }
