@@ -1,6 +1,8 @@
 using System.Linq;
 using Assembly_CSharp.Tests.Run;
 using Assets.Scripts.Scenes.Levels.Models;
+using Assets.Scripts.Scenes.Levels.Models.Bosses.Babushka;
+using Assets.Scripts.Scenes.Levels.Models.Bosses.Babushkas;
 using Assets.Scripts.Scenes.Levels.Models.Signals;
 using Assets.Scripts.Scenes.Levels.Ui;
 using Assets.Scripts.Scenes.Levels.Views.Bosses;
@@ -8,6 +10,9 @@ using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Models;
 using Assets.Scripts.System.Models.Bosses;
 using Assets.Scripts.System.Models.Levels;
+using Assets.Scripts.System.Models.Spacecraft;
+using Assets.Scripts.System.Models.Weapons;
+using Assets.Scripts.System.Modules.Weapons;
 using Assets.Scripts.Unity.Services;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -89,6 +94,24 @@ namespace Assembly_CSharp.Tests.InLevel
             Assert.True(animator.GetBool("Stage1"));
             Engine.RunFor(boss.Data.Stage4Interval);
             Assert.True(animator.GetBool("Stage4"));
+        }
+
+        [Fact]
+        public void BabushkasSideLaserStageRunWithoutAPlayerLeavesTheBossAtItsSpeed()
+        {
+            GameBoot.Start();
+            var babushka = new GameObject("Babushka");
+            babushka.AddComponent<Animator>();
+            var module = babushka.AddComponent<BabushkaWeaponsModuleView>();
+            module.Babushka = new Babushka { Speed = 2f, TotalInStage = 1 };
+            var state = new BabushkaLaserStage3WeaponsModuleState(new Loadout(), new Slots(), 0f);
+
+            // The hooks in the order the weapons module runs them, with the player gone.
+            state.Initialize(module);
+            state.OnStartup();
+            state.OnStart();
+            state.OnEnd();
+            Assert.Equal(2f, module.Babushka.Speed);
         }
 
         private static void RegisterBally()

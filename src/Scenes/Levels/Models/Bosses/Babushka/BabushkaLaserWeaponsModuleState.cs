@@ -155,12 +155,12 @@ namespace Assets.Scripts.Scenes.Levels.Models.Bosses.Babushka
 
         public override void OnStartup()
         {
-            // With no player the boss keeps moving and the triggers stay empty, and OnEnd still
-            // sets Speed back to the saved value, which then is 0.
+            // The speed is saved first, so with no player the boss keeps moving, OnEnd sets back
+            // the speed it has, and the loadout and the opening trigger are skipped.
+            _speed = BabushkaWeaponsModuleView.Babushka.Speed;
             if (BabushkaWeaponsModuleView.PlayerView == null)
                 return;
 
-            _speed = BabushkaWeaponsModuleView.Babushka.Speed;
             BabushkaWeaponsModuleView.Babushka.Speed = 0;
 
             var pos = BabushkaWeaponsModuleView.PlayerView.transform.position;
