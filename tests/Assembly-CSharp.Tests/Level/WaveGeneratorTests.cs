@@ -5,12 +5,14 @@ using Assets.Scripts.IOToolkit.Contexts;
 using Assets.Scripts.Scenes.Levels.Views;
 using Assets.Scripts.System.Controllers;
 using Assets.Scripts.System.Level;
+using Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L1;
 using Assets.Scripts.System.Models.Levels;
 using Assets.Scripts.System.Models.Spacecraft;
 using Assets.Scripts.System.Slam;
 using Assets.Scripts.System.Slam.Model;
 using strange.extensions.injector.impl;
 using UnityEngine;
+using Random = UnityEngine.Random;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -95,6 +97,27 @@ namespace Assembly_CSharp.Tests.Level
             Assert.Equal(5, waves.Waves.Count);
             Assert.Equal(5, formations.Sum(f => f.Created));
             Assert.All(formations.Where(f => f.Created > 0), f => Assert.InRange(f.MinLevel, 4, 6));
+        }
+
+        [Fact]
+        public void RegularLevelsOfTheGameDrawNoLayoutOfTheShipUnlockFolder()
+        {
+            GameBoot.Start();
+            var db = new MetricDatabase();
+            Log.Instance = new Log(db);
+            var generator = GameBoot.Get<WaveGenerator>();
+            Random.InitState(1);
+
+            for (var i = 0; i < 40; i++)
+            {
+                var level = new LevelDetails { LevelType = LevelType.Regular, Difficulty = 5 };
+                generator.GenerateLevel(level, new Spacecraft { RelativePower = 1.5f }, SceneryType.DeepSpace);
+            }
+
+            var drawn = db.FormationMetrics.FormationAppearances.Keys
+                .Select(name => typeof(WaveGenerator).Assembly.GetTypes().First(t => t.Name == name));
+            var unlockFolder = typeof(UnlockVerticalLSwarmTopFormationEasy).Namespace.Replace(".L1", string.Empty);
+            Assert.DoesNotContain(drawn, type => type.Namespace.StartsWith(unlockFolder));
         }
     }
 }

@@ -10,10 +10,11 @@ namespace Assets.Scripts.System.Level.FormationFactories.Objects.Unlock.L4
 {
     /// <summary>
     /// Pairs an unlock swarm entering from the top with a debris swarm entering from the left. The
-    /// 4 passed to the base is this layout's difficulty tier.
+    /// 4 passed to the base is this layout's difficulty tier, and it counts as a
+    /// spacecraft-unlocking layout.
     /// </summary>
     public class DebrisLeftAndUnlockSwarmTopHorizontalFromRightFormation : FormationFactoryBase
-    <Assets.Scripts.System.Level.Model.FormationConfiguration>
+    <Assets.Scripts.System.Level.Model.FormationConfiguration>, IUnlockSpacecraftFormationFactory
     {
 
         [Inject]
