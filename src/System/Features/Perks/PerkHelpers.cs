@@ -79,8 +79,8 @@ namespace Assets.Scripts.System.Features.Perks
 
 
         /// <summary>
-        /// And mode: a missing dependency perk returns false at once; an empty dependency list
-        /// returns false.
+        /// And mode: a missing dependency perk, or one below its required active count, returns
+        /// false at once; an empty dependency list returns false.
         /// </summary>
         private static bool CanBeUnlockedInAndMode(this IPerk lockedPerk, List<IPerk> activePerks)
         {
@@ -97,13 +97,11 @@ namespace Assets.Scripts.System.Features.Perks
                 var activeCount = refPerk.ActiveCount;
                 if (activeCount >= dependency.DependencyActiveCount)
                 {
-                    // Each pass overwrites the flag, so the result reflects only the last
-                    // dependency's count check; earlier shortfalls do not return early.
                     unlocked = true;
                 }
                 else
                 {
-                    unlocked = false;
+                    return false;
                 }
             }
             return unlocked;
