@@ -60,11 +60,11 @@ namespace Assets.Scripts.System.Modules.Weapons
 
         private IEnumerator HandleFireWeapon(WeaponFiringInfo info)
         {
+            // The initial delay is waited once, before the first cycle.
+            yield return new WaitForSeconds(info.GetInitialDelay());
+
             while (true)
             {
-                // The initial delay is re-applied on every cycle, not just the first.
-                yield return new WaitForSeconds(info.GetInitialDelay());
-
                 for (int i = 0; i < info.Slots.Count; i++)
                 {
                     Weapon weapon = info.Weapons[i];
