@@ -29,7 +29,7 @@ namespace Assets.Scripts.System.Pathing
 
             // Order matters: the follower visits the waypoints in the order they are listed.
             waypoints.Add(GetTopLeft());
-            waypoints.Add(GetTopRight());
+            waypoints.Add(GetBottomRight());
 
             return waypoints;
         }
