@@ -114,8 +114,8 @@ namespace Assembly_CSharp.Tests.Level
                 generator.GenerateLevel(level, new Spacecraft { RelativePower = 1.5f }, SceneryType.DeepSpace);
             }
 
-            var drawn = db.FormationMetrics.FormationAppearances.Keys
-                .Select(name => typeof(WaveGenerator).Assembly.GetTypes().First(t => t.Name == name));
+            var types = typeof(WaveGenerator).Assembly.GetTypes();
+            var drawn = db.FormationMetrics.FormationAppearances.Keys.Select(name => types.First(t => t.Name == name));
             var unlockFolder = typeof(UnlockVerticalLSwarmTopFormationEasy).Namespace.Replace(".L1", string.Empty);
             Assert.DoesNotContain(drawn, type => type.Namespace.StartsWith(unlockFolder));
         }
